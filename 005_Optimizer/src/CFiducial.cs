@@ -1,0 +1,12 @@
+namespace Optimizer
+{
+    /// <summary>
+    /// Has no members, only a constructor.
+    /// </summary>
+    class CFiducial
+    {
+        public CFiducial()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace NorteVel
+{
+    /// <summary>
+    /// Declares no members; job reading lives in ReadCaldetorJob.
+    /// </summary>
+    class CCaldetorJob
+    {
+    }
+}

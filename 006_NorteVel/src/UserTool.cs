@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+
+namespace NorteVel
+{
+}
