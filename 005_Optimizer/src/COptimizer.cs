@@ -258,6 +258,14 @@ namespace Optimizer
                 clmArLocation.Add(clmLoc);
             }
 
+            // A placement whose part is in no component list gets no place data: it is kept after
+            // the solved ones (the writer gives it feeder and hole 0) instead of being dropped.
+            for (int i = 0; i < Global.g_ClmJobData.arLocation.Count; i++)
+            {
+                if (!clmArLocation.Contains(Global.g_ClmJobData.arLocation[i]))
+                    clmArLocation.Add(Global.g_ClmJobData.arLocation[i]);
+            }
+
             Global.g_ClmJobData.arLocation.Clear();
             for (int i = 0; i < clmArLocation.Count; i++)
             {
