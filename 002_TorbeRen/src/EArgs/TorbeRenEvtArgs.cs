@@ -10,6 +10,11 @@ namespace TorbeRen.EArgs
         public object m_argsLParam = null;
         public object m_argsWParam = null;
 
+        public TorbeRenEvtArgs(object lParam)
+        {
+            m_argsLParam = lParam;
+        }
+
         public TorbeRenEvtArgs(object lParam, object wParam)
         {
             m_argsLParam = lParam;
