@@ -148,5 +148,25 @@ namespace Robotics.Tests.TorbeRen
             Assert.True(r.GetPixel(60, 2).R > 200 && r.GetPixel(60, 2).G < 60, "top is COLOR");
             Assert.True(r.GetPixel(60, 117).R > 200 && r.GetPixel(60, 117).G > 180, "bottom is COLORREF");
         }
+
+        [Fact]
+        public void TextBoxesTakeTheKeysSentToThem()
+        {
+            Form form = new Form();
+            CustomTextBox custom = new CustomTextBox();
+            PasswordTextBox password = new PasswordTextBox();
+            form.Controls.Add(custom);
+            form.Controls.Add(password);
+            form.Show();
+            custom.Focus();
+            custom.SendKey('a');
+            custom.SendKey(Keys.B);
+            password.Focus();
+            password.SendKey('x');
+            password.SendKey(121);
+            Assert.Equal("aB", custom.Text);
+            Assert.Equal("xy", password.Text);
+            form.Close();
+        }
     }
 }

@@ -121,3 +121,49 @@ namespace Robotics.Tests.TorbeRen
         }
     }
 }
+
+namespace Robotics.Tests.TorbeRen
+{
+    public class GMSClientTimeoutTests
+    {
+        // A hub that checks the client in and then never acknowledges anything.
+        [Fact]
+        public void AMessageNobodyAcknowledgesIsSentFiveTimesWithOneToggleThenTimesOut()
+        {
+            TcpListener hub = new TcpListener(IPAddress.Loopback, 0);
+            hub.Start();
+            int port = ((IPEndPoint)hub.LocalEndpoint).Port;
+            List<int> toggles = new List<int>();
+            Thread silent = new Thread(() =>
+            {
+                using (Socket s = hub.AcceptSocket())
+                {
+                    byte[] frame = new byte[2048];
+                    s.Send(frame, ComMessage.ToComByte(ref frame, MainCommand.SC_CHECKIN, 0, 0, 0, 0, 0, GMSGlobal.g_ServerProfile, 0), SocketFlags.None);
+                    byte[] buffer = new byte[2048];
+                    while (s.Receive(buffer) > 0)
+                    {
+                        ComMessage msg = new ComMessage(ref buffer);
+                        msg.ExchangeMsg();
+                        if (msg.mainCommand == MainCommand.SC_CHECKIN)
+                            s.Send(frame, ComMessage.ToComByte(ref frame, MainCommand.SC_CHECKIN, 0, 0, 1, 0, 0, null, 0), SocketFlags.None);
+                        else if (msg.mainCommand == MainCommand.SC_TARGET_MSG)
+                            lock (toggles) toggles.Add(msg.m_nCurToggle);
+                        Array.Clear(buffer, 0, buffer.Length);
+                    }
+                }
+            });
+            silent.Start();
+
+            GMSClientTCP client = new GMSClientTCP();
+            Assert.True(client.ConnetToServer("127.0.0.1", port, 9));
+            Stopwatch watch = Stopwatch.StartNew();
+            Assert.Equal(MessageSendStatus.MSG_SEND_TIMEOUT, client.SendCommandToTarget(210, 1, 0, 0, "M1000 I1 1", true));
+            Assert.True(watch.ElapsedMilliseconds >= 1500);
+            client.Disconnect();
+            Assert.True(silent.Join(5000));
+            hub.Stop();
+            Assert.Equal(new List<int> { 2, 2, 2, 2, 2 }, toggles);
+        }
+    }
+}
