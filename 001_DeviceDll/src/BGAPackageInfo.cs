@@ -253,14 +253,15 @@ namespace DeviceDll
         }
 
         /// <summary>
-        /// A stored layout is accepted only when splitting on '\n' gives exactly row pieces and
-        /// every piece has exactly col characters; an empty string is always rejected.
+        /// A stored layout is accepted only when it has exactly row lines (each ended by '\n', as
+        /// SetBallGrid writes them) and every line has exactly col characters; an empty string is
+        /// always rejected.
         /// </summary>
         private bool BallNormalCheck(string ballInfo, int col, int row)
         {
             if (ballInfo == string.Empty)
                 return false;
-            string[] strArray = ballInfo.Split('\n');
+            string[] strArray = ballInfo.TrimEnd('\n').Split('\n');
             if (strArray.Length != row)
                 return false;
             for (int index = 0; index < strArray.Length; ++index)

@@ -49,7 +49,6 @@ namespace DeviceDll
             // btnOK
             // 
             this.btnOK.BackColor = System.Drawing.Color.SteelBlue;
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.FlatAppearance.BorderSize = 0;
             this.btnOK.FlatAppearance.MouseDownBackColor = System.Drawing.Color.LightBlue;
             this.btnOK.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightBlue;
@@ -87,6 +86,7 @@ namespace DeviceDll
             // 
             // dataGridView
             // 
+            this.dataGridView.AllowUserToAddRows = false;
             this.dataGridView.AllowUserToDeleteRows = false;
             this.dataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

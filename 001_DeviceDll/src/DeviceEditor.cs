@@ -343,10 +343,12 @@ namespace DeviceDll
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // btnOK carries DialogResult.OK, so the dialog closes with OK after this handler even
-            // when it returns here without calling SelectType.
+            // The dialog closes with OK even when it returns here without calling SelectType. The
+            // result is set last: under Mono setting it closes the form at once, and closing
+            // empties the grid's table.
             if (this.dataGridView.CurrentCell == null)
             {
+                this.DialogResult = DialogResult.OK;
                 return;
             }
 
@@ -355,6 +357,7 @@ namespace DeviceDll
 
             // The whole grid row goes to the caller.
             reRow.SelectType(this.dataGridView.Rows[this.dataGridView.CurrentCell.RowIndex]);
+            this.DialogResult = DialogResult.OK;
         }
 
         private void Modify_Package()
@@ -433,7 +436,7 @@ namespace DeviceDll
                 DataTable dt = new System.Data.DataTable();
                 db.SelectID(strGroupCode, strSubGroupCode, ref dt);
 
-                this.groupCode = strSubGroupCode;
+                this.subGroupCode = strSubGroupCode;
 
                 string tag = dt.Rows[0]["ID"].ToString();
 
