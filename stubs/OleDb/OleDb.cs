@@ -1,7 +1,8 @@
 // Stand-in for System.Data.OleDb (Windows-only OLE DB providers): the members the parts call,
 // compiled as source into them. Routes by Provider: Microsoft.Jet.OLEDB.4.0 opens the .mdb file
 // as an SQLite database through Mono.Data.Sqlite and passes the code's SQL as it is; the Excel
-// (Jet/ACE Extended Properties=Excel) and SQLOLEDB routes are not here yet.
+// (Jet/ACE Extended Properties=Excel) and SQLOLEDB routes are not here yet. The types are
+// internal: each part has its own copy, and none clashes with another part's.
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -10,12 +11,12 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbSchemaGuid
+    internal sealed class OleDbSchemaGuid
     {
         public static readonly Guid Tables = new Guid("c8b52229-5cf3-11ce-ade5-00aa0044773d");
     }
 
-    public sealed class OleDbConnection : IDisposable
+    internal sealed class OleDbConnection : IDisposable
     {
         private DbConnection inner;
 
@@ -109,7 +110,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbParameter
+    internal sealed class OleDbParameter
     {
         public OleDbParameter()
         {
@@ -128,7 +129,7 @@ namespace System.Data.OleDb
     /// <summary>
     /// OLE DB binds parameters by position to the "?" markers; the names are not used.
     /// </summary>
-    public sealed class OleDbParameterCollection : IEnumerable
+    internal sealed class OleDbParameterCollection : IEnumerable
     {
         private readonly List<OleDbParameter> items = new List<OleDbParameter>();
 
@@ -169,7 +170,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbCommand : IDisposable
+    internal sealed class OleDbCommand : IDisposable
     {
         private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
@@ -226,7 +227,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbDataAdapter : IDisposable
+    internal sealed class OleDbDataAdapter : IDisposable
     {
         public OleDbDataAdapter()
         {
