@@ -247,5 +247,43 @@ namespace Robotics.Tests.DeviceDll
             Assert.All(said, s => Assert.Contains("데이터가 없습니다.", s));
             Assert.Equal(new[] { DialogResult.Cancel, DialogResult.Cancel, DialogResult.Cancel }, results.ToArray());
         }
+
+        [Fact]
+        public void RefusesToSaveAnEmptyNameOrABadNumber()
+        {
+            var db = new PackageDb();
+            var said = new List<string>();
+
+            Run(() => new CDevice().OpenEditDevice("Regular BGA", ""),
+                On<DeviceEditor>(f => Click(f, "btnNewPackage")),
+                On<BGAPackageInfo>(f =>
+                {
+                    Type(f, "txtPackName", "BGA9");
+                    Type(f, "txtPackLength", "8,x");
+                    Click(f, "btnEdit");
+                }),
+                Answer("OK", said),
+                On<BGAPackageInfo>(f => Click(f, "btnCancel")),
+                On<DeviceEditor>(f =>
+                {
+                    var tree = Get<TreeView>(f, "DeviceTree");
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Chip").Nodes[0];
+                    Click(f, "btnNewPackage");
+                }),
+                On<PackageInfo>(f => Click(f, "btnEdit")),
+                Answer("OK", said),
+                On<PackageInfo>(f =>
+                {
+                    Type(f, "txtPackName", "R1608");
+                    Setting(f, "Size X (mm)", "1.6mm");
+                    Click(f, "btnEdit");
+                }),
+                Answer("OK", said),
+                On<PackageInfo>(f => Click(f, "btnCancel")),
+                On<DeviceEditor>(f => Click(f, "btnCancel")));
+
+            Assert.Equal(new[] { "Length Data is incorrect", "PackageName is Empty", "Size X (mm) is incorrect" }, said.ToArray());
+            Assert.Equal("", db.Sqlite("SELECT CODE FROM [LEAD]; SELECT CODE FROM [BGA];"));
+        }
     }
 }
