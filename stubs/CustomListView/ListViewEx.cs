@@ -88,7 +88,7 @@ namespace CustomListView
                 foreach (string s in data)
                     combo.Items.Add(s);
                 combo.SelectedItem = editing.Text;
-                combo.SelectionChangeCommitted += delegate { EndEdit(true); };
+                combo.SelectionChangeCommitted += delegate { Later(combo); };
                 editor = combo;
             }
             else
@@ -103,9 +103,22 @@ namespace CustomListView
             editor.Bounds = bounds;
             editor.Font = Font;
             editor.KeyDown += Editor_KeyDown;
-            editor.Leave += delegate { EndEdit(true); };
+            Control opened = editor;
+            editor.Leave += delegate { Later(opened); };
             Controls.Add(editor);
             editor.Focus();
+        }
+
+        /// <summary>
+        /// Closes this editor once its own event is over, unless another one has opened since.
+        /// </summary>
+        private void Later(Control which)
+        {
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                if (editor == which)
+                    EndEdit(true);
+            }));
         }
 
         private void Editor_KeyDown(object sender, KeyEventArgs e)
