@@ -91,9 +91,8 @@ namespace Robotics.Tests.Optimizer
             byte[] before = File.ReadAllBytes(old);
             Assert.NotEqual(0, Optimize(old, () =>
             {
-                // The version message box: the user presses Enter on its OK.
-                Window("OK");
-                Xdo("key Return");
+                // The version message box: the user clicks its OK.
+                Click("OK", 1);
             }));
             Assert.Equal(before, File.ReadAllBytes(old));
 
