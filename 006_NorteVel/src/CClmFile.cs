@@ -94,8 +94,8 @@ namespace NorteVel
             {
                 // CPickProperty.Index counts from 1, while pickData is indexed from 0.
                 int index = ((CPickProperty)context.Instance).Index-1;
-                EditFeederInfomation frm = new EditFeederInfomation();
-                frm.index = index;
+                EditFeederData frm = new EditFeederData();
+                frm.Init(Global.g_JobData.pickData[index].FeederNo);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     // On OK, the shown value is the feeder type name for the Type the dialog left

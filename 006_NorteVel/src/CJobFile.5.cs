@@ -4,13 +4,6 @@ using System.Diagnostics.Eventing.Reader;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using Run_Common;
-using Protocol_Handler;
-using System.Data.SQLite;
-using Pluginterface;
-using Plugins;
-using NorteVel.Forms;
-using NorteVel.Module;
 using NorteVel;
 
 namespace NorteVel

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace NorteVel
 {
-    class CoordinateExport
+    partial class CoordinateExport
     {
         /// <summary>
         /// Writes one tab-separated line per placement: name, location ID, then X, Y and rotation.

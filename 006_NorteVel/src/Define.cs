@@ -3,7 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 namespace NorteVel
 {
-    public class Define
+    public partial class Define
     {
         public string MachineModelName { get { return sMachineName; } set { sMachineName = value; } }
         string sMachineName = "S1";

@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace NorteVel
 {
-    class Global
+    partial class Global
     {
         public static Main    g_MainForm = null;
 
@@ -66,7 +66,7 @@ namespace NorteVel
 
 
         //전역함수 모음 : Start
-        public static bool MessageOpen(string msg, int type)
+        public static bool MessageOpen(string msg, int type = 2)
         {
             // Clears the loading overlay before anything else, even when another alarm is already
             // open and this call returns false.

@@ -272,7 +272,7 @@ namespace NorteVel {
     /// Sheet for a single placement. Index, Step, Local ID and Block are read-only; the rest can be
     /// edited.
     /// </summary>
-    public class CComponentProperty {
+    public class CComponentPropertySheet {
         [BrowsableAttribute(true)]
         [ReadOnlyAttribute(true)]
         [DescriptionAttribute("Selected Component")]
@@ -410,7 +410,7 @@ namespace NorteVel {
         [CategoryAttribute("Check Overlap"), DisplayName("Use")]
         public bool OverLapUse { get; set; }
     }
-    public class CFiducialProperty {
+    public class CFiducialPropertySheet {
         [BrowsableAttribute(true)]
         [ReadOnlyAttribute(false)]
         [DescriptionAttribute("")]
@@ -424,7 +424,7 @@ namespace NorteVel {
         [ReadOnlyAttribute(false)]
         [DescriptionAttribute("")]
         [CategoryAttribute("Assign"), DisplayName("Mark")]
-        [TypeConverter(typeof(MarkListConvert))]
+        [TypeConverter(typeof(MarkIndex))]
         public int MarkNo { get; set; }
 
         [BrowsableAttribute(true)]
@@ -439,7 +439,7 @@ namespace NorteVel {
         [CategoryAttribute("Position"), DisplayName("Y Position")]
         public Double PositionY { get; set; }
     }
-    public class CPCBOriginProperty {
+    public class CPCBOriginPropertySheet {
         [BrowsableAttribute(true)]
         [ReadOnlyAttribute(false)]
         [DescriptionAttribute("X-Position of Orgin")]
@@ -456,7 +456,7 @@ namespace NorteVel {
     /// <summary>
     /// Unlike the placement sheet, Index can be edited here.
     /// </summary>
-    public class CPickProperty {
+    public class CPickPropertySheet {
 
         [BrowsableAttribute(true)]
         [ReadOnlyAttribute(false)]
