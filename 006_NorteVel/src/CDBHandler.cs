@@ -164,7 +164,7 @@ namespace NorteVel
             // and a non-numeric prefix throws from Convert.ToInt32.
             dbNo = dbNo.Substring(0, 3);
 
-            query = "SELECT GROUP, SUBGROUP, TYPE FROM [GROUP] WHERE ID = " + Convert.ToInt32(dbNo);
+            query = "SELECT [GROUP], SUBGROUP, TYPE FROM [GROUP] WHERE ID = " + Convert.ToInt32(dbNo);
 
             ExecuteReader(query, Define.packageDB, ref dt);
             if (dt.Rows.Count > 0)

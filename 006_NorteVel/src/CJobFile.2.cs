@@ -915,7 +915,7 @@ namespace NorteVel
                                     if (Global.g_JobData.options.VoidNo >= 37)
                                     {
                                         Global.g_JobData.partData[i].ZHMDXOffset = Convert.ToSingle(sLine[25]);
-                                        Global.g_JobData.partData[i].ZHMDXOffset = Convert.ToSingle(sLine[26]);
+                                        Global.g_JobData.partData[i].ZHMDYOffset = Convert.ToSingle(sLine[26]);
                                         iPos = 2;
                                     }
                                     

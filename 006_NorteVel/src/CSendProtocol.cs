@@ -27,7 +27,7 @@ namespace NorteVel
             }
 
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 // Only the reply code is checked here; the body of P2041 is not read, so any P2041
                 // reply counts as success.
@@ -60,7 +60,7 @@ namespace NorteVel
                 return false;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg != "A3611")
                 {
@@ -133,7 +133,7 @@ namespace NorteVel
 
 
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 // A reply counts as a failure only when its first integer is non-zero. A P2001
                 // reply with code 0 succeeds, and so does a reply with another code whose first
@@ -211,7 +211,7 @@ namespace NorteVel
                 return false;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg != "P2011")
                 {
@@ -317,7 +317,7 @@ namespace NorteVel
                     // check-in.
                     finished = false; 
                     Thread.Sleep(100);
-                    if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+                    if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
                     {
                         if (Global.g_Protocols.RCV_ProcessMsg == "M1001")
                         {
@@ -402,7 +402,7 @@ namespace NorteVel
 
 
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg != "P2013")
                 {
@@ -446,7 +446,7 @@ namespace NorteVel
 
 
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 // Failure is either a reply code other than P2021 or a non-zero first integer.
                 // Code 8158 is checked before the reply code, so it shows the dry-run message even
@@ -502,7 +502,7 @@ namespace NorteVel
             // returns true once the link checks pass.
             while (true)
             {
-                if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+                if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
                 {
                     if (Global.g_Protocols.RCV_ProcessMsg != "P2023")
                     {
@@ -539,7 +539,7 @@ namespace NorteVel
                 return false;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 // A reply with a code other than A3511 falls through to the position read and
                 // returns true.
@@ -592,7 +592,7 @@ namespace NorteVel
                 return false;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg == "A3011")
                 {
@@ -640,7 +640,7 @@ namespace NorteVel
 
             // Jog start and stop are sent without any reply check, so a rejected move is not
             // reported here.
-            Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message);
+            Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message);
         }
 
         public void SendKeyStop(int axis)
@@ -658,7 +658,7 @@ namespace NorteVel
                 return;
             }
 
-            Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message);
+            Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message);
         }
 
         /// <summary>
@@ -681,7 +681,7 @@ namespace NorteVel
                 return;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg == "I5301")
                 {
@@ -734,7 +734,7 @@ namespace NorteVel
                 return false;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 // A reply whose code does not match TrueName is not treated as a failure. The
                 // method returns true and pos is left unchanged.
@@ -777,7 +777,7 @@ namespace NorteVel
                 return;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg == "P2701")
                 {
@@ -818,7 +818,7 @@ namespace NorteVel
                 return false;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg == "A3041")
                 {
@@ -865,7 +865,7 @@ namespace NorteVel
                 return false;
             }
 
-            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), out RET_Message) == true)
+            if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
                 if (Global.g_Protocols.RCV_ProcessMsg == "A3011")
                 {

@@ -52,7 +52,6 @@ namespace NorteVel
         public CSocketManager()
         {
             g_ClientTCP = new GMSClientTCP();
-            ConnectToServer();
         }
 
         ~CSocketManager()

@@ -114,6 +114,7 @@ namespace NorteVel
             Global.g_Socket = new CSocketManager();
             Global.g_Protocols = new CProtocols();
             intprotocol = new CInterruptProtocols();
+            Global.g_Socket.ConnectToServer();
             
             prod = new UCProduct();
             pnlMain.Controls.Add(prod);
