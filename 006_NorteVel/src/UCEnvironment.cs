@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace NorteVel
+{
+    /// <summary>
+    /// Environment screen: the network state, the machine messages (M1005), and the machine
+    /// panels search home (UCSearchHome) and suction/blow (UCSuctionBlow).
+    /// </summary>
+    public partial class UCEnvironment : UserControl
+    {
+        private CSendProtocol sendprotocol = new CSendProtocol();
+
+        public UCEnvironment()
+        {
+            InitializeComponent();
+            this.Dock = DockStyle.Fill;
+            // Both panels raise OnBTNEvent without a null check: false while a command runs, true
+            // when it is done. Each locks the other's buttons as well as its own.
+            ucSearchHome.OnBTNEvent += EnableMachineButtons;
+            ucSuctionBlow.OnBTNEvent += EnableMachineButtons;
+        }
+
+        private void EnableMachineButtons(bool bState)
+        {
+            ucSearchHome.EnableButton(bState);
+            ucSuctionBlow.EnableButton(bState);
+        }
+
+        private void SetText(Control ctl, string text)
+        {
+            if (ctl.InvokeRequired)
+            {
+                ctl.Invoke(new MethodInvoker(delegate () { ctl.Text = text; }));
+            }
+            else
+            {
+                ctl.Text = text;
+            }
+        }
+
+        private void AddMessage(string text)
+        {
+            if (lstMessage.InvokeRequired)
+            {
+                lstMessage.Invoke(new MethodInvoker(delegate () { AddMessage(text); }));
+                return;
+            }
+            lstMessage.Items.Insert(0, DateTime.Now.ToString("HH:mm:ss") + "  " + text);
+            while (lstMessage.Items.Count > 200)
+            {
+                lstMessage.Items.RemoveAt(lstMessage.Items.Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// conveyor is the M1001 answer: 0 first MMI of the line, 1 second, 2 refused.
+        /// </summary>
+        public void NetWorkDisplay(int conveyor)
+        {
+            SetText(lblIDValue, Define.myID.ToString());
+            SetText(lblIPValue, Define.socketIP);
+            SetText(lblSocketValue, Define.SocketClientState ? "CONNECTED" : "DISCONNECTED");
+            SetText(lblNetValue, Define.NetWorkState ? "ON" : "OFF");
+            SetText(lblConvValue, conveyor.ToString());
+            SetText(lblInfoValue, Define.NetWorkInfomation.ToString());
+            SetText(lblSimulValue, Define.bSimul ? "ON" : "OFF");
+            SetText(lblDBValue, Define.packageDB + "  /  " + Define.partDB);
+            EnableMachineButtons(Define.SocketClientState && Define.NetWorkState);
+        }
+
+        /// <summary>
+        /// Sends M1000 with type (0 when leaving) and shows the answer.
+        /// </summary>
+        public void MMIConnect(int type)
+        {
+            int conveyor = 0;
+            if (!Define.SocketClientState)
+            {
+                return;
+            }
+            sendprotocol.MMIConnectPermission(type, ref conveyor);
+            AddMessage("MMI connect " + type + ": " + Define.NetWorkInfomation);
+            NetWorkDisplay(conveyor);
+        }
+
+        /// <summary>
+        /// Copies the part and package databases and the saved job into the shared folder the
+        /// machine side reads (SharedPath\DB). Nothing is copied for a new, unsaved job.
+        /// </summary>
+        public void DBFileSend()
+        {
+            try
+            {
+                string target = Path.Combine(Main.SharedPath, "DB");
+                Directory.CreateDirectory(target);
+                string[] files = new string[] { Define.packageDB, Define.partDB, Define.JobFileName };
+                int sent = 0;
+                foreach (string file in files)
+                {
+                    if (!string.IsNullOrEmpty(file) && File.Exists(file))
+                    {
+                        File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+                        sent++;
+                    }
+                }
+                AddMessage("DB files sent: " + sent);
+            }
+            catch (Exception ex)
+            {
+                CFileLog.SaveLogFile(Define.SocketLogPath, "DBFileSend", ex.Message);
+                AddMessage("DB file send failed: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// M1005: the machine reports a state code; its text comes from the message table. A
+        /// report ends any search home or suction command, so the panels are unlocked.
+        /// </summary>
+        public void InterruptMessage(int code)
+        {
+            string text = CFileHandler.ReadMessage(code);
+            AddMessage("M1005 " + code + " " + text);
+            Global.g_RemoteDB.SetMessage(text);
+            ucSearchHome.bOrigin = false;
+            EnableMachineButtons(Define.SocketClientState && Define.NetWorkState);
+        }
+    }
+}
