@@ -11,6 +11,7 @@
  * path that does not exist in that case is looked up without regard to case (as on Windows).
  */
 #include <ctype.h>
+#include <pthread.h>
 #include <dirent.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -19,6 +20,9 @@
 #include <strings.h>
 #include <sys/stat.h>
 #include <unistd.h>
+
+/* One caller at a time, as Windows serializes its profile functions. */
+static pthread_mutex_t g_lock = PTHREAD_MUTEX_INITIALIZER;
 
 typedef struct
 {
@@ -259,7 +263,7 @@ static int list_add(char *buf, uint32_t size, uint32_t *used, const char *b, con
     return 1;
 }
 
-int GetPrivateProfileString(const char *section, const char *key, const char *def,
+static int get_profile_string(const char *section, const char *key, const char *def,
                             char *retVal, int size, const char *filePath)
 {
     char path[4096];
@@ -344,8 +348,7 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     return (int)used;
 }
 
-/* The C# callers declare the BOOL result as long. */
-int64_t WritePrivateProfileString(const char *section, const char *key, const char *val,
+static int64_t write_profile_string(const char *section, const char *key, const char *val,
                                   const char *filePath)
 {
     char path[4096];
@@ -427,4 +430,25 @@ int64_t WritePrivateProfileString(const char *section, const char *key, const ch
     ok = save_ini(path, &ini);
     free_ini(&ini);
     return ok ? 1 : 0;
+}
+
+int GetPrivateProfileString(const char *section, const char *key, const char *def,
+                            char *retVal, int size, const char *filePath)
+{
+    int n;
+    pthread_mutex_lock(&g_lock);
+    n = get_profile_string(section, key, def, retVal, size, filePath);
+    pthread_mutex_unlock(&g_lock);
+    return n;
+}
+
+/* The C# callers declare the BOOL result as long. */
+int64_t WritePrivateProfileString(const char *section, const char *key, const char *val,
+                                  const char *filePath)
+{
+    int64_t ok;
+    pthread_mutex_lock(&g_lock);
+    ok = write_profile_string(section, key, val, filePath);
+    pthread_mutex_unlock(&g_lock);
+    return ok;
 }
