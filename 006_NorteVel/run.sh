@@ -59,5 +59,5 @@ export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then
     mono NorteVel.exe
 else
-    xvfb-run -a mono NorteVel.exe
+    xvfb-run -a -s "-screen 0 1280x1024x24" mono NorteVel.exe
 fi
