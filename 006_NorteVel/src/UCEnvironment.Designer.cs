@@ -212,23 +212,21 @@ namespace NorteVel
             // 
             this.ucSearchHome.Location = new System.Drawing.Point(10, 230);
             this.ucSearchHome.Name = "ucSearchHome";
-            this.ucSearchHome.Size = new System.Drawing.Size(521, 198);
             this.ucSearchHome.TabIndex = 1;
             // 
             // ucSuctionBlow
             // 
-            this.ucSuctionBlow.Location = new System.Drawing.Point(10, 435);
+            this.ucSuctionBlow.Location = new System.Drawing.Point(10, 480);
             this.ucSuctionBlow.Name = "ucSuctionBlow";
-            this.ucSuctionBlow.Size = new System.Drawing.Size(517, 113);
             this.ucSuctionBlow.TabIndex = 2;
             // 
             // lstMessage
             // 
             this.lstMessage.BackColor = System.Drawing.Color.Black;
             this.lstMessage.ForeColor = System.Drawing.Color.Orange;
-            this.lstMessage.Location = new System.Drawing.Point(540, 230);
+            this.lstMessage.Location = new System.Drawing.Point(620, 230);
             this.lstMessage.Name = "lstMessage";
-            this.lstMessage.Size = new System.Drawing.Size(350, 318);
+            this.lstMessage.Size = new System.Drawing.Size(300, 380);
             this.lstMessage.TabIndex = 3;
             // 
             // UCEnvironment
@@ -240,7 +238,7 @@ namespace NorteVel
             this.Controls.Add(this.ucSearchHome);
             this.Controls.Add(this.grpNet);
             this.BackColor = System.Drawing.Color.Black;
-            this.Size = new System.Drawing.Size(900, 560);
+            this.Size = new System.Drawing.Size(930, 640);
             this.Name = "UCEnvironment";
             this.grpNet.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -48,6 +48,7 @@ namespace NorteVel
             // 
             // ucProdBtn
             // 
+            this.ucProdBtn.BackColor = System.Drawing.Color.FromArgb(0, 64, 0);
             this.ucProdBtn.Location = new System.Drawing.Point(10, 10);
             this.ucProdBtn.Name = "ucProdBtn";
             this.ucProdBtn.Size = new System.Drawing.Size(165, 146);
@@ -57,7 +58,6 @@ namespace NorteVel
             // 
             this.ucConv.Location = new System.Drawing.Point(190, 10);
             this.ucConv.Name = "ucConv";
-            this.ucConv.Size = new System.Drawing.Size(500, 146);
             this.ucConv.TabIndex = 1;
             // 
             // lblRunState
