@@ -78,7 +78,7 @@ namespace NorteVel
             this.tabGrid.Controls.Add(this.tabPick);
             this.tabGrid.Controls.Add(this.tabPlace);
             this.tabGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabGrid.Location = new System.Drawing.Point(0, 0);
+            this.tabGrid.Location = new System.Drawing.Point(0, 60);
             this.tabGrid.Name = "tabGrid";
             this.tabGrid.SelectedIndex = 0;
             this.tabGrid.Size = new System.Drawing.Size(522, 240);
@@ -341,8 +341,8 @@ namespace NorteVel
             this.pnlButtons.Controls.Add(this.txtMoveX);
             this.pnlButtons.Controls.Add(this.txtMoveY);
             this.pnlButtons.Controls.Add(this.btnMove);
-            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlButtons.Location = new System.Drawing.Point(0, 240);
+            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlButtons.Location = new System.Drawing.Point(0, 0);
             this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new System.Drawing.Size(522, 60);
             this.pnlButtons.TabIndex = 1;
