@@ -17,7 +17,9 @@ dotnet build "$repo/Robotics.sln" -nologo -v q -clp:ErrorsOnly
 
 # Program files, then the shipped settings (ROOT.INI, CALDETOR/System/Caldetor.INI) unless present.
 cp -r "$here/bin/Debug/net48/." "$run/"
-cp -rn "$here/run/." "$run/"
+(cd "$here/run" && find . -type f) | while read -r f; do
+    [ -e "$run/$f" ] || { mkdir -p "$run/$(dirname "$f")"; cp "$here/run/$f" "$run/$f"; }
+done
 mkdir -p "$run/CALDETOR/Optimizer" "$run/CALDETOR/Log/MMI/PRODUCTION" "$run/CALDETOR/JobFile" \
          "$run/SINGLE/Component/Master"
 
