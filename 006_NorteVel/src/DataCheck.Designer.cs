@@ -33,6 +33,8 @@ namespace NorteVel
             // 
             // lstResult
             // 
+            this.lstResult.BackColor = System.Drawing.Color.Black;
+            this.lstResult.ForeColor = System.Drawing.Color.Yellow;
             this.lstResult.HorizontalScrollbar = true;
             this.lstResult.Location = new System.Drawing.Point(10, 40);
             this.lstResult.Name = "lstResult";
