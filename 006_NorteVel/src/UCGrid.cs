@@ -33,9 +33,22 @@ namespace NorteVel
         public event EditMarkEventHandler EditMarkEvent;
         public event OnClickEventHandler OnRotationEvent;
 
+        /// <summary>
+        /// True while the code itself switches tabs: only a tab the user clicks raises
+        /// OnTabClickEvent, which drops the board picture's selection.
+        /// </summary>
+        private bool tabByCode;
+
         public UCGrid()
         {
             InitializeComponent();
+        }
+
+        private void ShowTab(TabPage page)
+        {
+            tabByCode = true;
+            tabGrid.SelectedTab = page;
+            tabByCode = false;
         }
 
         #region Bind
@@ -131,7 +144,7 @@ namespace NorteVel
         #region Current cell
         public void PickCurrentCell(int index)
         {
-            tabGrid.SelectedTab = tabPick;
+            ShowTab(tabPick);
             if (grdPick.Rows.Count - 1 != Global.g_JobData.options.PickNo)
             {
                 BindPickData(index);
@@ -142,7 +155,7 @@ namespace NorteVel
 
         public void PlaceCurrentCell(int index)
         {
-            tabGrid.SelectedTab = tabPlace;
+            ShowTab(tabPlace);
             if (grdPlace.Rows.Count - 1 != Global.g_JobData.options.PlaceNo)
             {
                 BindPlaceData(index);
@@ -164,7 +177,7 @@ namespace NorteVel
         /// </summary>
         public void SelectRunTab()
         {
-            tabGrid.SelectedTab = tabPlace;
+            ShowTab(tabPlace);
         }
         #endregion
 
@@ -200,7 +213,7 @@ namespace NorteVel
         #region Grid events
         private void tabGrid_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (OnTabClickEvent != null)
+            if (OnTabClickEvent != null && !tabByCode)
             {
                 OnTabClickEvent(sender, e);
             }
@@ -263,13 +276,15 @@ namespace NorteVel
                 DeletePick();
                 return;
             }
+            // Insert adds a part; the listener then rebinds the pick list. Other keys only move
+            // the current cell, so they are not passed on (a rebind would reset it).
             if (e.KeyCode == Keys.Insert)
             {
                 AddPart();
-            }
-            if (OnGridKeyDownEvent != null)
-            {
-                OnGridKeyDownEvent(sender, e);
+                if (OnGridKeyDownEvent != null)
+                {
+                    OnGridKeyDownEvent(sender, e);
+                }
             }
         }
 
@@ -421,7 +436,7 @@ namespace NorteVel
         #region Buttons
         private void btnPart_Click(object sender, EventArgs e)
         {
-            tabGrid.SelectedTab = tabPick;
+            ShowTab(tabPick);
             AddPart();
         }
 
