@@ -113,9 +113,9 @@ namespace NorteVel
 			// ErrorDisplay changes which code this one replies to.
 			Define.InterruptProcessCode = Global.g_Interruptprotocol.RCV_ProcessMsg;
 			InitializeComponent();
-			// Crops the window to pnlMain; the spare button panels laid out below stay off-screen
-			// until SetInit moves one into pnlBtnMain.
-			base.Size = new Size(790, 260);
+			// Crops the window to pnlMain (as scaled to the screen font); the spare button panels laid
+			// out below stay off-screen until SetInit moves one into pnlBtnMain.
+			base.ClientSize = pnlMain.Size;
 		}
 
 		private void pnlMove_MouseDown(object sender, MouseEventArgs e)
