@@ -80,7 +80,7 @@ namespace NorteVel
             for (int i = 0; i < Math.Max(slot, 1); i++)
             {
                 int lane = feederNo - 1 + i;
-                if (lane < 0 || lane >= LaneCount)
+                if (lane < 0 || lane >= laneColor.Length)
                 {
                     continue;
                 }
@@ -96,7 +96,7 @@ namespace NorteVel
 
         private RectangleF LaneRect(int lane)
         {
-            float width = (pnlFeeder.ClientSize.Width - 8) / (float)LaneCount;
+            float width = (pnlFeeder.ClientSize.Width - 8) / (float)laneColor.Length;
             return new RectangleF(4 + lane * width, 20, Math.Max(width - 2, 1), Math.Max(pnlFeeder.ClientSize.Height - 24, 1));
         }
 
@@ -106,7 +106,7 @@ namespace NorteVel
             g.Clear(Color.Black);
             using (Font font = new Font("Arial", 7F))
             {
-                for (int i = 0; i < LaneCount; i++)
+                for (int i = 0; i < laneColor.Length; i++)
                 {
                     RectangleF r = LaneRect(i);
                     using (Brush b = new SolidBrush(laneColor[i]))
@@ -124,7 +124,7 @@ namespace NorteVel
             {
                 return;
             }
-            for (int lane = 0; lane < LaneCount; lane++)
+            for (int lane = 0; lane < laneColor.Length; lane++)
             {
                 if (!LaneRect(lane).Contains(e.X, e.Y) || laneFeeder[lane] == 0)
                 {
