@@ -20,7 +20,7 @@ namespace NorteVel
 
         /// <summary>
         /// Lane states from the last M1091 reply or M1095/M1105 event, 1-based by feeder number:
-        /// 1 mounted, 0 missing, -1 not reported.
+        /// 0 ready, any other value not ready (missing or in error), -1 not reported.
         /// </summary>
         private int[] feederState = new int[Define.MAXFEEDERNO + 1];
 
@@ -238,16 +238,16 @@ namespace NorteVel
         }
 
         /// <summary>
-        /// False when a lane the job picks from (Use 1) is reported missing.
+        /// False when a lane the job picks from (Use 1) is reported not ready.
         /// </summary>
         public bool CheckFeederStatus()
         {
             for (int i = 0; i < Global.g_JobData.options.PickNo; i++)
             {
                 PickData pick = Global.g_JobData.pickData[i];
-                if (pick.Use == 1 && pick.FeederNo > 0 && pick.FeederNo < feederState.Length && feederState[pick.FeederNo] == 0)
+                if (pick.Use == 1 && pick.FeederNo > 0 && pick.FeederNo < feederState.Length && feederState[pick.FeederNo] > 0)
                 {
-                    AddMessage("Feeder " + pick.FeederNo + " (" + pick.Name + ") is missing");
+                    AddMessage("Feeder " + pick.FeederNo + " (" + pick.Name + ") is not ready");
                     return false;
                 }
             }
@@ -272,7 +272,7 @@ namespace NorteVel
             string text = string.Empty;
             for (int i = 1; i <= Define.frontFeederSlot && i < feederState.Length; i++)
             {
-                text += (feederState[i] == 1 ? "O" : (feederState[i] == 0 ? "X" : "-"));
+                text += (feederState[i] == 0 ? "O" : (feederState[i] > 0 ? "X" : "-"));
             }
             SetText(lblFeederValue, text);
         }
