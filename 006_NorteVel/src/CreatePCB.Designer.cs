@@ -220,7 +220,9 @@ namespace NorteVel
             this.btnOK.Size = new System.Drawing.Size(90, 30);
             this.btnOK.TabIndex = 11;
             this.btnOK.Text = "OK";
-            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnOK.ForeColor = System.Drawing.Color.White;
+            this.btnOK.UseVisualStyleBackColor = false;
             // 
             // btnCancel
             // 
@@ -230,7 +232,9 @@ namespace NorteVel
             this.btnCancel.Size = new System.Drawing.Size(90, 30);
             this.btnCancel.TabIndex = 12;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnCancel.ForeColor = System.Drawing.Color.White;
+            this.btnCancel.UseVisualStyleBackColor = false;
             // 
             // CreatePCB
             // 

@@ -40,7 +40,9 @@ namespace NorteVel
             this.btnOK.Size = new System.Drawing.Size(90, 30);
             this.btnOK.TabIndex = 0;
             this.btnOK.Text = "OK";
-            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnOK.ForeColor = System.Drawing.Color.White;
+            this.btnOK.UseVisualStyleBackColor = false;
             // 
             // tmrClose
             // 

@@ -93,7 +93,9 @@ namespace NorteVel
             this.btnPrev.Size = new System.Drawing.Size(50, 30);
             this.btnPrev.TabIndex = 0;
             this.btnPrev.Text = "<";
-            this.btnPrev.UseVisualStyleBackColor = true;
+            this.btnPrev.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnPrev.ForeColor = System.Drawing.Color.White;
+            this.btnPrev.UseVisualStyleBackColor = false;
             // 
             // btnNext
             // 
@@ -103,7 +105,9 @@ namespace NorteVel
             this.btnNext.Size = new System.Drawing.Size(50, 30);
             this.btnNext.TabIndex = 1;
             this.btnNext.Text = ">";
-            this.btnNext.UseVisualStyleBackColor = true;
+            this.btnNext.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnNext.ForeColor = System.Drawing.Color.White;
+            this.btnNext.UseVisualStyleBackColor = false;
             // 
             // btnMove
             // 
@@ -113,7 +117,9 @@ namespace NorteVel
             this.btnMove.Size = new System.Drawing.Size(90, 30);
             this.btnMove.TabIndex = 2;
             this.btnMove.Text = "Move";
-            this.btnMove.UseVisualStyleBackColor = true;
+            this.btnMove.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnMove.ForeColor = System.Drawing.Color.White;
+            this.btnMove.UseVisualStyleBackColor = false;
             // 
             // btnTeach
             // 
@@ -123,7 +129,9 @@ namespace NorteVel
             this.btnTeach.Size = new System.Drawing.Size(90, 30);
             this.btnTeach.TabIndex = 3;
             this.btnTeach.Text = "Teach";
-            this.btnTeach.UseVisualStyleBackColor = true;
+            this.btnTeach.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnTeach.ForeColor = System.Drawing.Color.White;
+            this.btnTeach.UseVisualStyleBackColor = false;
             // 
             // btnClose
             // 
@@ -133,7 +141,9 @@ namespace NorteVel
             this.btnClose.Size = new System.Drawing.Size(90, 30);
             this.btnClose.TabIndex = 4;
             this.btnClose.Text = "Close";
-            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnClose.ForeColor = System.Drawing.Color.White;
+            this.btnClose.UseVisualStyleBackColor = false;
             // 
             // lblStatus
             // 

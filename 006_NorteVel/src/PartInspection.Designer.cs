@@ -71,7 +71,9 @@ namespace NorteVel
             this.btnInspect.Size = new System.Drawing.Size(90, 30);
             this.btnInspect.TabIndex = 0;
             this.btnInspect.Text = "Inspect";
-            this.btnInspect.UseVisualStyleBackColor = true;
+            this.btnInspect.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnInspect.ForeColor = System.Drawing.Color.White;
+            this.btnInspect.UseVisualStyleBackColor = false;
             // 
             // btnApply
             // 
@@ -82,7 +84,9 @@ namespace NorteVel
             this.btnApply.Size = new System.Drawing.Size(90, 30);
             this.btnApply.TabIndex = 1;
             this.btnApply.Text = "Apply";
-            this.btnApply.UseVisualStyleBackColor = true;
+            this.btnApply.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnApply.ForeColor = System.Drawing.Color.White;
+            this.btnApply.UseVisualStyleBackColor = false;
             // 
             // btnClose
             // 
@@ -92,7 +96,9 @@ namespace NorteVel
             this.btnClose.Size = new System.Drawing.Size(90, 30);
             this.btnClose.TabIndex = 2;
             this.btnClose.Text = "Close";
-            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnClose.ForeColor = System.Drawing.Color.White;
+            this.btnClose.UseVisualStyleBackColor = false;
             // 
             // lblStatus
             // 

@@ -71,7 +71,9 @@ namespace NorteVel
             this.btnMove.Size = new System.Drawing.Size(90, 30);
             this.btnMove.TabIndex = 0;
             this.btnMove.Text = "Move";
-            this.btnMove.UseVisualStyleBackColor = true;
+            this.btnMove.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnMove.ForeColor = System.Drawing.Color.White;
+            this.btnMove.UseVisualStyleBackColor = false;
             // 
             // btnTeach
             // 
@@ -81,7 +83,9 @@ namespace NorteVel
             this.btnTeach.Size = new System.Drawing.Size(90, 30);
             this.btnTeach.TabIndex = 1;
             this.btnTeach.Text = "Teach";
-            this.btnTeach.UseVisualStyleBackColor = true;
+            this.btnTeach.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnTeach.ForeColor = System.Drawing.Color.White;
+            this.btnTeach.UseVisualStyleBackColor = false;
             // 
             // btnClose
             // 
@@ -91,7 +95,9 @@ namespace NorteVel
             this.btnClose.Size = new System.Drawing.Size(90, 30);
             this.btnClose.TabIndex = 2;
             this.btnClose.Text = "Close";
-            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnClose.ForeColor = System.Drawing.Color.White;
+            this.btnClose.UseVisualStyleBackColor = false;
             // 
             // lblStatus
             // 

@@ -104,7 +104,9 @@ namespace NorteVel
             this.btnOK.Size = new System.Drawing.Size(90, 30);
             this.btnOK.TabIndex = 5;
             this.btnOK.Text = "Run";
-            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnOK.ForeColor = System.Drawing.Color.White;
+            this.btnOK.UseVisualStyleBackColor = false;
             // 
             // btnCancel
             // 
@@ -114,7 +116,9 @@ namespace NorteVel
             this.btnCancel.Size = new System.Drawing.Size(90, 30);
             this.btnCancel.TabIndex = 6;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnCancel.ForeColor = System.Drawing.Color.White;
+            this.btnCancel.UseVisualStyleBackColor = false;
             // 
             // RunOption
             // 

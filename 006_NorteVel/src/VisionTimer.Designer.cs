@@ -56,7 +56,9 @@ namespace NorteVel
             this.btnOK.Size = new System.Drawing.Size(90, 30);
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "OK";
-            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnOK.ForeColor = System.Drawing.Color.White;
+            this.btnOK.UseVisualStyleBackColor = false;
             // 
             // btnCancel
             // 
@@ -66,7 +68,9 @@ namespace NorteVel
             this.btnCancel.Size = new System.Drawing.Size(90, 30);
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.btnCancel.ForeColor = System.Drawing.Color.White;
+            this.btnCancel.UseVisualStyleBackColor = false;
             // 
             // VisionTimer
             // 
