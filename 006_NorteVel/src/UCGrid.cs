@@ -387,12 +387,13 @@ namespace NorteVel
                 return;
             }
 
-            // Later entries shift down one slot and the freed last slot gets a blank entry.
+            // Later entries shift down one slot (Index stays the position) and the freed last slot
+            // gets a blank entry.
             int count = Global.g_JobData.options.PickNo;
             for (int i = index; i < count - 1; i++)
             {
                 Global.g_JobData.pickData[i] = Global.g_JobData.pickData[i + 1];
-                Global.g_JobData.pickData[i].Index = i + 1;
+                Global.g_JobData.pickData[i].Index = i;
             }
             Global.g_JobData.pickData[count - 1] = new PickData();
             Global.g_JobData.options.PickNo--;
