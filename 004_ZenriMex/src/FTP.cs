@@ -4,7 +4,7 @@ namespace ZenriMex
 {
     internal class FTP
     {
-        string serverPath = "203.0.113.10";
+        string serverPath = System.Configuration.ConfigurationManager.AppSettings["FtpServer"] ?? "203.0.113.10";
         string userName = "updater_user";
         string password = "<FTP_PASSWORD>";
 
