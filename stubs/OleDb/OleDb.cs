@@ -1,7 +1,8 @@
 // Stand-in for System.Data.OleDb (Windows-only OLE DB providers): the members the parts call,
 // compiled as source into them. Routes by Provider: Microsoft.Jet.OLEDB.4.0 opens the .mdb file
-// as an SQLite database through Mono.Data.Sqlite and passes the code's SQL as it is; the Excel
-// (Jet/ACE Extended Properties=Excel) and SQLOLEDB routes are not here yet. The types are
+// as an SQLite database through Mono.Data.Sqlite and passes the code's SQL as it is. The Excel
+// (Jet/ACE Extended Properties=Excel) route is in OleDbExcel.cs and the SQLOLEDB route in
+// OleDbSqlServer.cs; a part that compiles only this file has the Jet route alone. The types are
 // internal: each part has its own copy, and none clashes with another part's.
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ namespace System.Data.OleDb
         public static readonly Guid Tables = new Guid("c8b52229-5cf3-11ce-ade5-00aa0044773d");
     }
 
-    internal sealed class OleDbConnection : IDisposable
+    internal sealed partial class OleDbConnection : IDisposable
     {
         private DbConnection inner;
 
@@ -55,12 +56,12 @@ namespace System.Data.OleDb
             string source = parts.ContainsKey("Data Source") ? parts["Data Source"].ToString().Trim() : string.Empty;
             string extended = parts.ContainsKey("Extended Properties") ? parts["Extended Properties"].ToString() : string.Empty;
 
-            if (provider.StartsWith("Microsoft.Jet.OLEDB", StringComparison.OrdinalIgnoreCase)
-                && extended.IndexOf("Excel", StringComparison.OrdinalIgnoreCase) < 0)
+            string path = Path.DirectorySeparatorChar == '/' ? source.Replace('\\', '/') : source;
+            bool excel = extended.IndexOf("Excel", StringComparison.OrdinalIgnoreCase) >= 0;
+            if (provider.StartsWith("Microsoft.Jet.OLEDB", StringComparison.OrdinalIgnoreCase) && !excel)
             {
                 // Jet database: the .mdb file is an SQLite file. Jet fails on a missing file
                 // instead of creating one, and so does this.
-                string path = Path.DirectorySeparatorChar == '/' ? source.Replace('\\', '/') : source;
                 if (!File.Exists(path))
                     throw new FileNotFoundException("Could not find file '" + source + "'.", source);
                 var builder = new SqliteConnectionStringBuilder();
@@ -71,8 +72,22 @@ namespace System.Data.OleDb
                 return;
             }
 
-            throw new NotSupportedException("OLE DB provider '" + provider + "'" + (extended != string.Empty ? " (" + extended + ")" : string.Empty) + " is not available in this build; only the Jet .mdb route is.");
+            if (excel && (provider.StartsWith("Microsoft.Jet.OLEDB", StringComparison.OrdinalIgnoreCase)
+                || provider.StartsWith("Microsoft.ACE.OLEDB", StringComparison.OrdinalIgnoreCase)))
+                OpenExcel(path, extended, ref inner);
+            else if (provider.Equals("SQLOLEDB", StringComparison.OrdinalIgnoreCase))
+                OpenSqlServer(parts, ref inner);
+            if (inner != null)
+                return;
+
+            throw new NotSupportedException("OLE DB provider '" + provider + "'" + (extended != string.Empty ? " (" + extended + ")" : string.Empty) + " is not available in this build.");
         }
+
+        // Each is there when its file (OleDbExcel.cs, OleDbSqlServer.cs) is compiled in, and sets
+        // the opened connection.
+        partial void OpenExcel(string path, string extended, ref DbConnection opened);
+
+        partial void OpenSqlServer(DbConnectionStringBuilder parts, ref DbConnection opened);
 
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
@@ -252,7 +267,7 @@ namespace System.Data.OleDb
         public int Fill(DataTable dataTable)
         {
             using (DbCommand cmd = SelectCommand.CreateInner())
-            using (var adapter = new SqliteDataAdapter((SqliteCommand)cmd))
+            using (DbDataAdapter adapter = CreateAdapter(cmd))
             {
                 adapter.AcceptChangesDuringFill = AcceptChangesDuringFill;
                 return adapter.Fill(dataTable);
@@ -262,11 +277,21 @@ namespace System.Data.OleDb
         public int Fill(DataSet dataSet, string srcTable)
         {
             using (DbCommand cmd = SelectCommand.CreateInner())
-            using (var adapter = new SqliteDataAdapter((SqliteCommand)cmd))
+            using (DbDataAdapter adapter = CreateAdapter(cmd))
             {
                 adapter.AcceptChangesDuringFill = AcceptChangesDuringFill;
                 return adapter.Fill(dataSet, srcTable);
             }
+        }
+
+        /// <summary>
+        /// The data adapter of the provider behind the command's connection.
+        /// </summary>
+        private static DbDataAdapter CreateAdapter(DbCommand cmd)
+        {
+            DbDataAdapter adapter = DbProviderFactories.GetFactory(cmd.Connection).CreateDataAdapter();
+            adapter.SelectCommand = cmd;
+            return adapter;
         }
 
         public void Dispose()
