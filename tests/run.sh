@@ -1,20 +1,24 @@
 #!/usr/bin/env bash
 # Builds every part (Robotics.sln) and runs all tests under Mono; closes with "N passed, N failed".
+# NorteVel's tests (its main window stays open for all of them) and the Optimizer's (answered with
+# xdotool on the display) run in processes and displays of their own.
 set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Robotics.sln -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 out=$(mktemp)
-set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none "$@" 2>&1 | tee "$out"
-rc=${PIPESTATUS[0]}
-set -e
-line=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -n 1)
-total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
-errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
-failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line")
-skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
-echo "$((${total:-0} - ${failed:-0} - ${skipped:-0})) passed, $((${failed:-0} + ${errors:-0})) failed, ${skipped:-0} skipped"
+rc=0
+for filter in "-nonamespace Robotics.Tests.NorteVel -nonamespace Robotics.Tests.Optimizer" \
+              "-namespace Robotics.Tests.Optimizer" "-namespace Robotics.Tests.NorteVel"; do
+    set +e
+    xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none -noshadow $filter "$@" 2>&1 | tee -a "$out"
+    r=${PIPESTATUS[0]}
+    set -e
+    [ "$r" -eq 0 ] || rc=$r
+done
+sum() { grep -oE "$1: [0-9]+" "$out" | awk '{s += $2} END {print s + 0}'; }
+total=$(sum Total); errors=$(sum Errors); failed=$(sum Failed); skipped=$(sum Skipped)
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
 rm -f "$out"
 exit "$rc"
