@@ -488,7 +488,13 @@ namespace NorteVel
         private void btnArray_Click(object sender, EventArgs e)
         {
             BlockOriginTeach block = new BlockOriginTeach();
-            block.ShowDialog();
+            if (block.ShowDialog() == DialogResult.OK)
+            {
+                Global.g_JobData.pcbData.BlkInfo[block.blockNo].Org.x = block.resultX;
+                Global.g_JobData.pcbData.BlkInfo[block.blockNo].Org.y = block.resultY;
+                Global.g_JobData.pcbData.BlkInfo[block.blockNo].Org.r = block.angle;
+                Define.bSave = true;
+            }
             block.Dispose();
             BindPCBData("");
             if (ArrayClickEvent != null)

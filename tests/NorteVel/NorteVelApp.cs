@@ -124,6 +124,14 @@ namespace Robotics.Tests.NorteVel
             m_Controller.StandardInput.Flush();
         }
 
+        // Sets the stand-in's reply body to a request ("REPLY A3000 I1 8000") and waits until it took it.
+        public void Reply(string line)
+        {
+            int before = ControllerLines.Count(l => l == line);
+            SendEvent(line);
+            Assert.True(WaitFor(() => ControllerLines.Count(l => l == line) > before, 10000), "stand-in did not take " + line);
+        }
+
         // Waits until the controller received a text starting with prefix (after the first `skip` such lines).
         public bool WaitForRequest(string prefix, int skip = 0, int timeout = 10000)
         {
