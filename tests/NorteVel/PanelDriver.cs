@@ -16,6 +16,12 @@ namespace Robotics.Tests.NorteVel
             return (T)field.GetValue(owner);
         }
 
+        // The job in memory (NorteVel.Global.g_JobData; Global is internal).
+        public static global::NorteVel.JobData Job
+        {
+            get { return (global::NorteVel.JobData)typeof(global::NorteVel.Main).Assembly.GetType("NorteVel.Global").GetField("g_JobData").GetValue(null); }
+        }
+
         public static void Click(NorteVelApp app, Control root, string name)
         {
             app.Ui(() => ((Button)root.Controls.Find(name, true).Single()).PerformClick());
@@ -36,6 +42,14 @@ namespace Robotics.Tests.NorteVel
         {
             T form = null;
             Assert.True(NorteVelApp.WaitFor(() => (form = app.Ui(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null, 10000), typeof(T).Name + " did not open");
+            return form;
+        }
+
+        // The program's alarm dialog (Global.Message).
+        public static Form WaitMessage(NorteVelApp app)
+        {
+            Form form = null;
+            Assert.True(NorteVelApp.WaitFor(() => (form = app.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "Message"))) != null, 10000), "no alarm shown");
             return form;
         }
 
