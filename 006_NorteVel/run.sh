@@ -23,6 +23,12 @@ done
 mkdir -p "$run/CALDETOR/Optimizer" "$run/CALDETOR/Log/MMI/PRODUCTION" "$run/CALDETOR/JobFile" \
          "$run/SINGLE/Component/Master"
 
+# The updater the environment screen's update check starts, beside NorteVel.exe; both ask the
+# FTP server FTP_SERVER (default 127.0.0.1:2121) through the appSetting FtpServer.
+cp "$repo/004_ZenriMex/bin/Debug/net48/ZenriMex.exe" "$repo/004_ZenriMex/bin/Debug/net48/ZenriMex.exe.config" "$run/"
+sed -i "s|<appSettings>|<appSettings><add key=\"FtpServer\" value=\"${FTP_SERVER:-127.0.0.1:2121}\" />|" \
+    "$run/NorteVel.exe.config" "$run/ZenriMex.exe.config"
+
 # Package and part databases (Jet .mdb read through SQLite) from the shipped schema:
 # db/<Name>.sql gives <Name>.mdb, in Component\Master (client ID 1) and in Component (other IDs).
 for sql in "$here"/db/*.sql; do

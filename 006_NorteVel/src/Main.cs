@@ -325,6 +325,7 @@ namespace NorteVel
             if (Define.bRemoteConn)
             {
                 Define.remoteIP = remoteIP;
+                Define.remoteMachineID = remoteMachine;
                 if (Global.g_RemoteDB.ConnectionTest())
                 {
                     if (remoteMachine == string.Empty)

@@ -37,6 +37,7 @@ namespace NorteVel
             this.ucSearchHome = new UCSearchHome();
             this.ucSuctionBlow = new UCSuctionBlow();
             this.lstMessage = new System.Windows.Forms.ListBox();
+            this.btnUpdate = new System.Windows.Forms.Button();
             this.grpNet.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -229,10 +230,23 @@ namespace NorteVel
             this.lstMessage.Size = new System.Drawing.Size(300, 380);
             this.lstMessage.TabIndex = 3;
             // 
+            // btnUpdate
+            // 
+            this.btnUpdate.BackColor = System.Drawing.Color.DimGray;
+            this.btnUpdate.ForeColor = System.Drawing.Color.White;
+            this.btnUpdate.Location = new System.Drawing.Point(620, 612);
+            this.btnUpdate.Name = "btnUpdate";
+            this.btnUpdate.Size = new System.Drawing.Size(300, 26);
+            this.btnUpdate.TabIndex = 4;
+            this.btnUpdate.Text = "Update check";
+            this.btnUpdate.UseVisualStyleBackColor = false;
+            this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
+            // 
             // UCEnvironment
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btnUpdate);
             this.Controls.Add(this.lstMessage);
             this.Controls.Add(this.ucSuctionBlow);
             this.Controls.Add(this.ucSearchHome);
@@ -266,5 +280,6 @@ namespace NorteVel
         private UCSearchHome ucSearchHome;
         private UCSuctionBlow ucSuctionBlow;
         private System.Windows.Forms.ListBox lstMessage;
+        private System.Windows.Forms.Button btnUpdate;
     }
 }

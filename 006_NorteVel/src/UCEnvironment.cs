@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace NorteVel
@@ -111,6 +113,30 @@ namespace NorteVel
             {
                 CFileLog.SaveLogFile(Define.SocketLogPath, "DBFileSend", ex.Message);
                 AddMessage("DB file send failed: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Asks the update server for the MMI version (CheckVersion also brings ZenriMex.exe beside
+        /// this program up to date) and, when it differs from this program's file version, offers
+        /// to start ZenriMex.exe type 1, which downloads the MMI folder into its own folder.
+        /// </summary>
+        private void btnUpdate_Click(object sender, EventArgs e)
+        {
+            string running = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
+            string server = new UpdateProgram().CheckVersion(1).Trim();
+            if (server == "")
+            {
+                AddMessage("Update check failed");
+                return;
+            }
+            AddMessage("Update server MMI " + server + ", running " + running);
+            if (!server.Equals(running) && MessageBox.Show("MMI " + server + " is on the update server (running " + running + "). Update now?", "Update", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                ProcessStartInfo psi = new ProcessStartInfo();
+                psi.FileName = Path.Combine(Application.StartupPath, "ZenriMex.exe");
+                psi.Arguments = "1";
+                Process.Start(psi);
             }
         }
 

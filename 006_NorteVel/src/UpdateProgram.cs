@@ -6,7 +6,7 @@ namespace NorteVel
 {
     class UpdateProgram
     {
-        private String serverIP = "203.0.113.10";
+        private String serverIP = System.Configuration.ConfigurationManager.AppSettings["FtpServer"] ?? "203.0.113.10";
         private String userName = "ftp_user";
         private String password = "<FTP_PASSWORD>";
 
