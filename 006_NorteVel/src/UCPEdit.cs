@@ -423,7 +423,8 @@ namespace NorteVel
                else
                {
                    ProcessStartInfo psi = new ProcessStartInfo();
-                   psi.Arguments = Main.CaldetorPath + "\\Clm.clm";
+                   // Mono reads backslashes in Arguments as escapes: the path goes with the system's separator.
+                   psi.Arguments = (Main.CaldetorPath + "\\Clm.clm").Replace('\\', Path.DirectorySeparatorChar);
                    psi.FileName = optPath;
 
                    Process pr = new Process();
