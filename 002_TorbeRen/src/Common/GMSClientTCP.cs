@@ -355,7 +355,12 @@ namespace TorbeRen.Common
         {
             try
             {
-                clientSocket.EndReceive(ar);
+                // 0 bytes: the hub closed the connection.
+                if (clientSocket.EndReceive(ar) == 0)
+                {
+                    Disconnect();
+                    return;
+                }
                 // The message is parsed before the shared buffer is cleared and handed back to
                 // BeginReceive, because the next receive overwrites that same buffer.
                 ComMessage cm = new ComMessage(ref m_clientInfo.byteData);
