@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using global::NorteVel;
 using Xunit;
@@ -93,6 +94,51 @@ namespace Robotics.Tests.NorteVel
             try
             {
                 Assert.True(NorteVelApp.WaitFor(() => Xdotool("search --name ^DISCONNECTED$").Length > before, 60000), "no disconnected state shown");
+            }
+            finally
+            {
+                if (!nv.HasExited)
+                    nv.Kill();
+            }
+        }
+
+        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, long[] xevent);
+        [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr display);
+
+        // What a window manager's close box sends: a WM_DELETE_WINDOW client message (XClientMessageEvent, LP64 layout).
+        static void CloseBox(string window)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            long[] e = new long[24];
+            e[0] = 33;
+            e[4] = long.Parse(window);
+            e[5] = (long)XInternAtom(display, "WM_PROTOCOLS", false);
+            e[6] = 32;
+            e[7] = (long)XInternAtom(display, "WM_DELETE_WINDOW", false);
+            XSendEvent(display, new IntPtr(e[4]), false, IntPtr.Zero, e);
+            XCloseDisplay(display);
+        }
+
+        [Fact]
+        public void ClosingTheWindowAndAnsweringYesDisconnectsFromTheController()
+        {
+            NorteVelApp app = NorteVelApp.Instance;
+            // A second operator program (client ID 2) on the fixture's controller; its window is the one new on the display.
+            string[] before = Xdotool("search --onlyvisible --name ^NorteVel$");
+            Process nv = StartNorteVel(run => SetIni(run, "ID=1", "ID=2"));
+            try
+            {
+                Assert.True(NorteVelApp.WaitFor(() => app.ControllerLines.Contains("RECV 2 SC_CHECKIN 0"), 30000), "no check-in");
+                string[] main = null;
+                Assert.True(NorteVelApp.WaitFor(() => (main = Xdotool("search --onlyvisible --name ^NorteVel$").Except(before).ToArray()).Length > 0, 30000), "no window");
+                CloseBox(main[0]);
+                string[] yes = null;
+                Assert.True(NorteVelApp.WaitFor(() => (yes = Xdotool("search --onlyvisible --name ^Yes$")).Length > 0, 10000), "not asked");
+                Xdotool("mousemove --window " + yes[0] + " 10 10 click 1");
+                Assert.True(nv.WaitForExit(20000), "still running");
+                Assert.True(NorteVelApp.WaitFor(() => app.ControllerLines.Contains("CLOSED 2"), 5000), string.Join("\n", app.ControllerLines));
             }
             finally
             {
