@@ -165,5 +165,39 @@ namespace Robotics.Tests.TorbeRen
             hub.Stop();
             Assert.Equal(new List<int> { 2, 2, 2, 2, 2 }, toggles);
         }
+
+        // A hub that checks the client in and then closes the connection: the client reports it.
+        [Fact]
+        public void AConnectionTheHubClosesIsReportedAsDisconnected()
+        {
+            TcpListener hub = new TcpListener(IPAddress.Loopback, 0);
+            hub.Start();
+            int port = ((IPEndPoint)hub.LocalEndpoint).Port;
+            Thread closing = new Thread(() =>
+            {
+                using (Socket s = hub.AcceptSocket())
+                {
+                    byte[] frame = new byte[2048];
+                    s.Send(frame, ComMessage.ToComByte(ref frame, MainCommand.SC_CHECKIN, 0, 0, 0, 0, 0, GMSGlobal.g_ServerProfile, 0), SocketFlags.None);
+                    s.Receive(new byte[2048]);
+                    s.Send(frame, ComMessage.ToComByte(ref frame, MainCommand.SC_CHECKIN, 0, 0, 1, 0, 0, null, 0), SocketFlags.None);
+                    Thread.Sleep(200);
+                }
+            });
+            closing.Start();
+
+            List<ClientStatus> statuses = new List<ClientStatus>();
+            GMSClientTCP client = new GMSClientTCP();
+            client.EvtClientStatus += (s, e) => { lock (statuses) statuses.Add((ClientStatus)e.m_argsLParam); };
+            Assert.True(client.ConnetToServer("127.0.0.1", port, 9));
+            Assert.True(closing.Join(5000));
+            hub.Stop();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 5000 && !statuses.Contains(ClientStatus.CLIENT_DISCONNECTED))
+                Thread.Sleep(10);
+            lock (statuses)
+                Assert.Contains(ClientStatus.CLIENT_DISCONNECTED, statuses);
+            Assert.Equal(ClientStatus.CLIENT_DISCONNECTED, client.m_clientInfo.nStatus);
+        }
     }
 }
