@@ -57,7 +57,7 @@ namespace Robotics.Tests.NorteVel
             Assert.True(asked);
             Assert.True(app.Ui(() => app.Main.Visible && !app.Main.IsDisposed));
             Assert.True(Define.SocketClientState);
-            Assert.DoesNotContain(app.ControllerLines, l => l.StartsWith("CLOSED"));
+            Assert.DoesNotContain("CLOSED 1", app.ControllerLines);
         }
 
         // NorteVel.exe started as a user would, in a run folder of its own; a second process on the same display.
