@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using global::NorteVel;
+using Xunit;
+
+namespace Robotics.Tests.NorteVel
+{
+    // The run screen's jobs: production start and stop, the events the controller sends while
+    // running, alarms, and the checks ProductionStart makes.
+    public class ProductionTests
+    {
+        readonly NorteVelApp app = NorteVelApp.Instance;
+
+        object Call(string method, params object[] args)
+        {
+            MethodInfo m = typeof(Main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+            return app.Ui(() => m.Invoke(app.Main, args));
+        }
+
+        string Text(string control)
+        {
+            return app.Ui(() => app.Main.Controls.Find(control, true).First().Text);
+        }
+
+        int Requests(string prefix)
+        {
+            return app.ControllerLines.Count(l => l.StartsWith("RECV") && l.Split(new[] { ' ' }, 3).Last().StartsWith(prefix));
+        }
+
+        // Waits for an open form of the given type, returns its text and what act did with it.
+        string OnDialog(string type, Action<Form> act, int timeout = 15000)
+        {
+            string seen = null;
+            NorteVelApp.WaitFor(() =>
+            {
+                app.Ui(() =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == type && x.Visible);
+                    if (f != null)
+                    {
+                        seen = string.Join("|", Descendants(f).Where(c => c is Label || c.GetType().Name == "UltraLabel").Select(c => c.Text));
+                        f.BeginInvoke(new Action(() => act(f)));
+                    }
+                });
+                return seen != null;
+            }, timeout);
+            return seen;
+        }
+
+        static Control[] Descendants(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x))).ToArray();
+        }
+
+        static void Click(Form f, string handler)
+        {
+            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
+        void OpenJob()
+        {
+            string job = Path.Combine(app.RunDir, "CALDETOR", "JobFile", "prod-run.ssc");
+            File.Copy(Path.Combine(TestPaths.Root, "tests", "NorteVel", "data", "prod-run.ssc"), job, true);
+            Call("ReadFile", job);
+            Assert.Equal(job, Define.JobFileName);
+        }
+
+        [Fact]
+        public void RunSendsTheJobShowsEventsAndAlarmsAndStopSendsP2022()
+        {
+            OpenJob();
+            int p2000 = Requests("P2000"), p2010 = Requests("P2010"), p2020 = Requests("P2020");
+            Assert.True((bool)Call("ProductionRun"));
+            Assert.True(app.WaitForRequest("P2000", p2000) && app.WaitForRequest("P2010", p2010) && app.WaitForRequest("P2020 I2", p2020));
+            Assert.Equal(0, Define.RunMode);
+            Assert.Equal("RUNNING", Text("lblRunState"));
+
+            // Counts and step from the controller reach the screen.
+            app.SendEvent("P2055 I3 5 3 1");
+            app.SendEvent("P2135 I1 1");
+            Assert.True(NorteVelApp.WaitFor(() => Text("lblOutputValue") == "5" && Text("lblBadValue") == "1", 10000), Text("lblOutputValue"));
+            Assert.True(NorteVelApp.WaitFor(() => Text("lblStepValue") == "1 / 2", 10000), Text("lblStepValue"));
+
+            // An alarm opens ErrorDisplay with the alarm text; Reset answers the controller.
+            int m1582 = Requests("M1582");
+            app.SendEvent("M1585 I2 3 1001");
+            string shown = OnDialog("ErrorDisplay", f => Click(f, "btnSAR_R_Click"));
+            Assert.Contains("Alarm 1001", shown);
+            Assert.True(app.WaitForRequest("M1582 I1 0", m1582));
+
+            int p2022 = Requests("P2022");
+            Call("MachineRun");
+            Assert.True(app.WaitForRequest("P2022 I1", p2022));
+
+            // The controller's end of run unlocks the screen and keeps the counts.
+            app.SendEvent("P2025 I1 9");
+            Assert.NotNull(OnDialog("Display", f => f.Close()));
+            Assert.True(NorteVelApp.WaitFor(() => Define.RunMode == 3 && Text("lblRunState") == "STOP", 10000));
+            Assert.Contains("PRODUCECOUNT=5", File.ReadAllText(Define.ProductionIniPath));
+        }
+
+        [Fact]
+        public void RunIsRefusedWithoutAJobOrWhenTheControllerRefuses()
+        {
+            int p2000 = Requests("P2000");
+            Define.JobFileName = string.Empty;
+            Define.RunMode = 3;
+            var run = new Thread(() => Call("MachineRun"));
+            run.Start();
+            Assert.NotNull(OnDialog("Message", f => f.Close()));
+            run.Join(10000);
+            Assert.Equal(p2000, Requests("P2000"));
+
+            OpenJob();
+            app.SendEvent("REPLY P2020 I1 8000");
+            try
+            {
+                bool started = true;
+                run = new Thread(() => started = (bool)Call("ProductionRun"));
+                run.Start();
+                Assert.Contains("Alarm 8000", OnDialog("Message", f => f.Close()));
+                Assert.True(run.Join(10000));
+                Assert.False(started);
+                Assert.Equal(3, Define.RunMode);
+            }
+            finally
+            {
+                app.SendEvent("REPLY P2020 I1 0");
+            }
+        }
+    }
+}
