@@ -20,12 +20,14 @@ namespace NorteVel
         /// <summary>
         /// First integer of an interrupt message. The value is also the ErrorDisplay button set
         /// (SetInit) the prompt opens with; 0 is a normal result and goes to the main window.
+        /// ManualMsg is 1 so that a V4065/V4075/V4085 status 1 (recognition failed, ask the
+        /// operator) is passed on to the main window's Confirm rather than prompted here.
         /// </summary>
         public enum ErrorType
         {
             Normal = 0,
-            CallHelper = 1,         // Reset / Resume
-            ManualMsg = 2,          // Yes / No / Reset
+            ManualMsg = 1,          // Resume / Reset
+            CallHelper = 2,         // Yes / No / Reset
             AlarmOccur = 3,         // Step / Auto / Reset
             EmgStop = 4,
             MovingError = 5,

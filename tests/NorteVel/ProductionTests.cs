@@ -92,6 +92,13 @@ namespace Robotics.Tests.NorteVel
             Assert.Contains("Alarm 1001", shown);
             Assert.True(app.WaitForRequest("M1582 I1 0", m1582));
 
+            // Closing the program while it runs is refused with a message.
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            var exit = new Thread(() => Call("Main_FormClosing", app.Main, closing));
+            exit.Start();
+            Assert.NotNull(OnDialog("Message", f => f.Close()));
+            Assert.True(exit.Join(10000) && closing.Cancel);
+
             int p2022 = Requests("P2022");
             Call("MachineRun");
             Assert.True(app.WaitForRequest("P2022 I1", p2022));
@@ -101,6 +108,30 @@ namespace Robotics.Tests.NorteVel
             Assert.NotNull(OnDialog("Display", f => f.Close()));
             Assert.True(NorteVelApp.WaitFor(() => Define.RunMode == 3 && Text("lblRunState") == "STOP", 10000));
             Assert.Contains("PRODUCECOUNT=5", File.ReadAllText(Define.ProductionIniPath));
+        }
+
+        // A failed mark recognition (status 1) reaches the main window, which asks through Confirm
+        // while mark teaching is open; Resume answers V4062 with 2 (retry).
+        [Fact]
+        public void MarkRecognitionPromptAsksAndAnswersTheController()
+        {
+            OpenJob();
+            // Mark teaching (EditMark) keeps its window in Global.g_MarkInsp while it is open.
+            FieldInfo insp = typeof(Main).Assembly.GetType("NorteVel.Global").GetField("g_MarkInsp");
+            object job = insp.DeclaringType.GetField("g_JobData").GetValue(null);
+            object mark = ((Array)job.GetType().GetField("markData").GetValue(job)).GetValue(0);
+            app.Ui(() => insp.SetValue(null, Activator.CreateInstance(insp.FieldType, mark)));
+            try
+            {
+                int v4062 = Requests("V4062");
+                app.SendEvent("V4065 I3 1 1 3001");
+                Assert.NotNull(OnDialog("Confirm", f => { f.DialogResult = DialogResult.Retry; }));
+                Assert.True(app.WaitForRequest("V4062 I2 1 2", v4062));
+            }
+            finally
+            {
+                app.Ui(() => { ((Form)insp.GetValue(null)).Dispose(); insp.SetValue(null, null); });
+            }
         }
 
         [Fact]
