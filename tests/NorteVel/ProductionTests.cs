@@ -134,6 +134,29 @@ namespace Robotics.Tests.NorteVel
             }
         }
 
+        // Pick teaching takes the head position the controller reports (P2211 I1F2) as the pick's
+        // X, Y, and shows the controller's events while it is open.
+        [Fact]
+        public void PickTeachingTakesTheHeadPositionAndShowsEvents()
+        {
+            OpenJob();
+            FieldInfo field = typeof(Main).Assembly.GetType("NorteVel.Global").GetField("g_PickPIC");
+            PickPIC pic = app.Ui(() => { var f = new PickPIC(0); field.SetValue(null, f); f.Show(); return f; });
+            try
+            {
+                int p2210 = Requests("P2210");
+                app.Ui(() => Click(pic, "btnTeach_Click"));
+                Assert.True(app.WaitForRequest("P2210 I1 1", p2210));
+                Assert.Contains(Descendants(pic), c => app.Ui(() => c.Text).StartsWith("X 120.000  Y 60.000"));
+                app.SendEvent("P2245 I2 0 1");
+                Assert.True(NorteVelApp.WaitFor(() => Descendants(pic).Any(c => app.Ui(() => c.Text).StartsWith("P2245")), 10000));
+            }
+            finally
+            {
+                app.Ui(() => { field.SetValue(null, null); pic.Dispose(); });
+            }
+        }
+
         [Fact]
         public void RunIsRefusedWithoutAJobOrWhenTheControllerRefuses()
         {
