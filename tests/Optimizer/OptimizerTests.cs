@@ -150,7 +150,7 @@ namespace Robotics.Tests.Optimizer
         // Waits until a window with this title (or control with this text) is shown; returns its id.
         static string Window(string name)
         {
-            string id = Xdo("search --sync --onlyvisible --pid " + s_Pid + " --name \"^" + name + "$\"").Split('\n')[0];
+            string id = Xdo("search --all --sync --onlyvisible --pid " + s_Pid + " --name \"^" + name + "$\"").Split('\n')[0];
             System.Threading.Thread.Sleep(300);
             return id;
         }
