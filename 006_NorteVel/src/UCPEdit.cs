@@ -823,10 +823,12 @@ namespace NorteVel
                     
                     case "PositionX":
                         ctlImage.DeviceDataChange(compProperty.Index - 1, "X", e.ChangedItem.Value);
+                        ctlGrid.BindPlaceData(compProperty.Index - 1);
                         Define.bSave = true;
                         break;
                     case "PositionY":
                         ctlImage.DeviceDataChange(compProperty.Index - 1, "Y", e.ChangedItem.Value);
+                        ctlGrid.BindPlaceData(compProperty.Index - 1);
                         Define.bSave = true;
                         break;
                     case "Angle":

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using global::NorteVel;
+using Xunit;
+
+namespace Robotics.Tests.NorteVel
+{
+    // The edit screen (UCPEdit: UCGrid, UCEditProperty, UCPCBImgae) and the editors it opens, on the
+    // small job data/edit-small.ssc (2 picks R1K and C100N of package R0603, 3 placements, 2 marks).
+    public class EditTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        readonly NorteVelApp app = NorteVelApp.Instance;
+
+        // The parts and package the job names, in the run folder's databases, then the job opened
+        // through Main's open path (OpenFile's ReadFile, after the file dialog).
+        void OpenJob()
+        {
+            string sql = "INSERT OR REPLACE INTO [LEAD] (CODE, [GROUP], SUBGROUP, Nozzle, SizeX, SizeY, SizeZ) VALUES ('R0603', 'Chip', 'Square Chip Resistors', 'A', 1.6, 0.8, 0.45);"
+                + "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType) VALUES ('R1K', 'R0603', 'LEAD');"
+                + "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType) VALUES ('C100N', 'R0603', 'LEAD');"
+                + "DELETE FROM [PART] WHERE Code = 'NEWPART';";
+            foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
+                foreach (string db in new[] { "SinglePkg.mdb", "SinglePart.mdb" })
+                    Sqlite(Path.Combine(app.RunDir, dir, db), sql.Split(';').Where(s => s.Contains(db.Contains("Pkg") ? "[LEAD]" : "[PART]")).Aggregate("", (a, s) => a + s + ";"));
+            string job = Path.Combine(app.RunDir, "CALDETOR", "JobFile", "edit-small.ssc");
+            File.Copy(Path.Combine(TestPaths.Root, "tests", "NorteVel", "data", "edit-small.ssc"), job, true);
+            app.Ui(() =>
+            {
+                typeof(Main).GetMethod("ReadFile", Any).Invoke(app.Main, new object[] { job });
+                Edit.BringToFront();
+            });
+            Assert.Equal(3, Job("options.PlaceNo"));
+            Define.bSave = false;
+        }
+
+        static void Sqlite(string mdb, string sql)
+        {
+            var p = Process.Start(new ProcessStartInfo("sqlite3", "'" + mdb + "'") { UseShellExecute = false, RedirectStandardInput = true });
+            p.StandardInput.Write(sql);
+            p.StandardInput.Close();
+            p.WaitForExit();
+        }
+
+        UCPEdit Edit
+        {
+            get { return (UCPEdit)app.Main.Controls.Find("pnlMain", true).Single().Controls.Cast<Control>().Single(c => c is UCPEdit); }
+        }
+
+        T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        // A value of the program's internal state by path, e.g. Job("placeData[1].Pos.Org.x").
+        static object Job(string path)
+        {
+            object o = Type.GetType("NorteVel.Global, NorteVel").GetField("g_JobData", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (string part in path.Split('.'))
+            {
+                string name = part.Split('[')[0];
+                FieldInfo f = o.GetType().GetField(name, Any);
+                o = f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o);
+                if (part.Contains("["))
+                    o = ((Array)o).GetValue(int.Parse(part.Split('[', ']')[1]));
+            }
+            return o;
+        }
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, Any).Invoke(target, args);
+        }
+
+        // A click on a grid row as UCGrid's CellClick passes it on.
+        void ClickRow(string grid, int row)
+        {
+            app.Ui(() =>
+            {
+                UCGrid ucGrid = Find<UCGrid>(Edit, "ctlGrid");
+                DataGridView dgv = Find<DataGridView>(ucGrid, grid);
+                TabControl tabs = Find<TabControl>(ucGrid, "tabGrid");
+                tabs.SelectedTab = (TabPage)dgv.Parent;
+                dgv.CurrentCell = dgv.Rows[row].Cells[0];
+                Call(ucGrid, "grd_CellClick", dgv, new DataGridViewCellEventArgs(0, row));
+            });
+        }
+
+        // Types a value into the property grid's row for the property of that name.
+        void SetProperty(string name, string text)
+        {
+            app.Ui(() =>
+            {
+                PropertyGrid pg = Find<PropertyGrid>(Edit, "propertyGrid");
+                GridItem root = pg.SelectedGridItem;
+                while (root.Parent != null)
+                    root = root.Parent;
+                GridItem item = Flatten(root).First(i => i.PropertyDescriptor != null && i.PropertyDescriptor.Name == name);
+                var args = new object[] { text, null };
+                Assert.True((bool)item.GetType().GetMethod("SetValue", Any).Invoke(item, args), (string)args[1]);
+            });
+        }
+
+        static IEnumerable<GridItem> Flatten(GridItem item)
+        {
+            yield return item;
+            foreach (GridItem child in item.GridItems)
+                foreach (GridItem g in Flatten(child))
+                    yield return g;
+        }
+
+        string Cell(string grid, int row, int col)
+        {
+            return app.Ui(() => Convert.ToString(Find<DataGridView>(Edit, grid).Rows[row].Cells[col].Value));
+        }
+
+        // Runs open on the UI thread without waiting, waits for the modal form T, acts on it on
+        // the UI thread, and waits until open returned.
+        T Modal<T>(Action open, Action<T> act) where T : Form
+        {
+            bool done = false;
+            Exception failure = null;
+            app.Main.BeginInvoke(new Action(() =>
+            {
+                try { open(); }
+                catch (Exception ex) { failure = ex; }
+                done = true;
+            }));
+            T form = null;
+            Assert.True(NorteVelApp.WaitFor(() => done || (form = app.Ui(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null, 20000), typeof(T).Name + " did not open");
+            if (form != null)
+                app.Ui(() => act(form));
+            Assert.True(NorteVelApp.WaitFor(() => done, 20000), typeof(T).Name + " did not close");
+            if (failure != null)
+                throw new Exception("opener failed", failure);
+            return form;
+        }
+
+        // Answers the alarm box on top (OK or Yes) and returns its text.
+        string Answer(bool yes = true)
+        {
+            string text = null;
+            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() =>
+            {
+                var box = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "Message").FirstOrDefault(f => f.Visible);
+                if (box == null)
+                    return false;
+                text = Find<Label>(box, "lblMessage").Text;
+                box.DialogResult = yes ? DialogResult.OK : DialogResult.Cancel;
+                return true;
+            }), 20000), "no message box");
+            return text;
+        }
+
+        [Fact]
+        public void PropertyGridEditsShowInGridAndPictureAndMarkTheJobUnsaved()
+        {
+            OpenJob();
+            ClickRow("grdPlace", 1);
+            SetProperty("PositionX", "33");
+            Assert.Equal(33f, Job("placeData[1].Pos.Org.x"));
+            Assert.Equal("33", Cell("grdPlace", 1, 3));
+            Assert.True(Define.bSave);
+
+            ClickRow("grdPick", 0);
+            SetProperty("FeederNo", "5");
+            Assert.Equal(5, Job("pickData[0].FeederNo"));
+            Assert.Equal("5", Cell("grdPick", 0, 3));
+        }
+    }
+}
