@@ -121,7 +121,7 @@ namespace Robotics.Tests.NorteVel
 
         // Runs open on the UI thread without waiting, waits for the modal form T, acts on it on
         // the UI thread, and waits until open returned.
-        T Modal<T>(Action open, Action<T> act) where T : Form
+        Form Modal(string type, Action open, Action<Form> act)
         {
             bool done = false;
             Exception failure = null;
@@ -131,11 +131,12 @@ namespace Robotics.Tests.NorteVel
                 catch (Exception ex) { failure = ex; }
                 done = true;
             }));
-            T form = null;
-            Assert.True(NorteVelApp.WaitFor(() => done || (form = app.Ui(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null, 20000), typeof(T).Name + " did not open");
+            Form form = null;
+            Assert.True(NorteVelApp.WaitFor(() => done || (form = app.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == type))) != null, 20000), type + " did not open");
+            Assert.NotNull(form);
             if (form != null)
-                app.Ui(() => act(form));
-            Assert.True(NorteVelApp.WaitFor(() => done, 20000), typeof(T).Name + " did not close");
+                act(form);
+            Assert.True(NorteVelApp.WaitFor(() => done, 20000), type + " did not close");
             if (failure != null)
                 throw new Exception("opener failed", failure);
             return form;
@@ -157,6 +158,22 @@ namespace Robotics.Tests.NorteVel
             return text;
         }
 
+        static string Text(string key)
+        {
+            return (string)Type.GetType("NorteVel.GlobalLocalization, NorteVel").GetMethod("GetString").Invoke(null, new object[] { key });
+        }
+
+        UCGrid Grid
+        {
+            get { return app.Ui(() => Find<UCGrid>(Edit, "ctlGrid")); }
+        }
+
+        // A button of a dialog clicked after this call returns, so a message box it opens can be answered.
+        void Click(Control owner, string handler)
+        {
+            owner.BeginInvoke(new Action(() => Call(owner, handler, null, EventArgs.Empty)));
+        }
+
         [Fact]
         public void PropertyGridEditsShowInGridAndPictureAndMarkTheJobUnsaved()
         {
@@ -171,6 +188,63 @@ namespace Robotics.Tests.NorteVel
             SetProperty("FeederNo", "5");
             Assert.Equal(5, Job("pickData[0].FeederNo"));
             Assert.Equal("5", Cell("grdPick", 0, 3));
+        }
+    
+
+        [Fact]
+        public void PlacementIsAddedThroughPartSelectAndDeletedAndTheBoardRotates()
+        {
+            OpenJob();
+            UCGrid grid = Grid;
+            Modal("PartSelect", () =>
+            {
+                DataGridView place = Find<DataGridView>(grid, "grdPlace");
+                Call(grid, "grdPlace_CellDoubleClick", place, new DataGridViewCellEventArgs(0, place.Rows.Count - 1));
+            }, form => app.Ui(() =>
+            {
+                Find<ComboBox>(form, "cboPart").SelectedIndex = 2;
+                Find<TextBox>(form, "txtLocID").Text = "C9";
+                Call(form, "btnOK_Click", null, EventArgs.Empty);
+            }));
+            Assert.Equal(4, Job("options.PlaceNo"));
+            Assert.Equal("C9", Cell("grdPlace", 3, 1));
+            Assert.Equal("C100N", Job("placeData[3].Name"));
+            Assert.True(Define.bSave);
+
+            ClickRow("grdPlace", 0);
+            Click(grid, "btnDelete_Click");
+            Assert.StartsWith("Delete placement 1", Answer());
+            Assert.True(NorteVelApp.WaitFor(() => (int)Job("options.PlaceNo") == 3, 5000));
+            Assert.Equal("R2", Cell("grdPlace", 0, 1));
+
+            app.Ui(() => Call(grid, "btnRotate_Click", null, EventArgs.Empty));
+            Assert.Equal(80f, Job("pcbData.Width"));
+            Assert.Equal(100f, Job("pcbData.Length"));
+            Assert.Equal("80 x 100", Cell("grdPCB", 0, 2));
+        }
+
+        [Fact]
+        public void TrayEditorRefusesAnEmptyOrTakenIdAndSavesANewOne()
+        {
+            OpenJob();
+            foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
+                Sqlite(Path.Combine(app.RunDir, dir, "SinglePkg.mdb"), "DELETE FROM [TRAY]; INSERT INTO [TRAY] (ID) VALUES ('T1');");
+            UCGrid grid = Grid;
+            ClickRow("grdPick", 0);
+            Modal("EditTray", () => Call(grid, "btnTray_Click", null, EventArgs.Empty), form =>
+            {
+                app.Ui(() => Find<TextBox>(form, "txtTrayID").Text = "");
+                Click(form, "btnOK_Click");
+                Assert.Equal(Text("Tray.ID"), Answer());
+                app.Ui(() => Find<TextBox>(form, "txtTrayID").Text = "T1");
+                Click(form, "btnOK_Click");
+                Assert.Equal(Text("Tray.SameID"), Answer());
+                app.Ui(() => Find<TextBox>(form, "txtTrayID").Text = "T2");
+                Click(form, "btnOK_Click");
+            });
+            var db = Type.GetType("NorteVel.Global, NorteVel").GetField("g_DB").GetValue(null);
+            string pkg = (string)typeof(Define).GetField("packageDB").GetValue(null);
+            Assert.True((bool)db.GetType().GetMethod("ExistData").Invoke(db, new object[] { "SELECT * FROM [TRAY] WHERE ID = 'T2'", pkg }));
         }
     }
 }
