@@ -620,9 +620,7 @@ namespace NorteVel
             pick.AutoTeachOffsetY = Convert.ToSingle(DataSetCast(ds.Tables["Pack"].Rows[0]["AutoTeachOffsetY"], 0f));
             pick.HoleSize = Convert.ToSingle(DataSetCast(ds.Tables["Pack"].Rows[0]["HoleSize"], 1.65));
 
-            // ToString runs before DataSetCast, so a DBNull feeder becomes "" and the "8mm"
-            // default never applies; IndexOf then gives -1.
-            pick.FeederType = DataSetCast(ds.Tables["Part"].Rows[0]["Feeder"].ToString(), "8mm").ToString();
+            pick.FeederType = DataSetCast(ds.Tables["Part"].Rows[0]["Feeder"], "8mm").ToString();
             pick.Type = Array.IndexOf(Define.FeederType, pick.FeederType);
             pick.ReelType = Array.IndexOf(Define.ReelType, DataSetCast(ds.Tables["Part"].Rows[0]["Reel"], "Paper").ToString());
             pick.Pick_Delay = Convert.ToInt32(DataSetCast(ds.Tables["Part"].Rows[0]["Pick_Delay"], 1));

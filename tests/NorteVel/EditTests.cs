@@ -21,7 +21,7 @@ namespace Robotics.Tests.NorteVel
         // through Main's open path (OpenFile's ReadFile, after the file dialog).
         void OpenJob()
         {
-            string sql = "INSERT OR REPLACE INTO [LEAD] (CODE, [GROUP], SUBGROUP, Nozzle, SizeX, SizeY, SizeZ) VALUES ('R0603', 'Chip', 'Square Chip Resistors', 'A', 1.6, 0.8, 0.45);"
+            string sql = "INSERT OR REPLACE INTO [LEAD] (CODE, [GROUP], SUBGROUP, Nozzle, SizeX, SizeY, SizeZ, XYSpeed, ZSpeed, RSpeed) VALUES ('R0603', 'Chip', 'Square Chip Resistors', 'A', 1.6, 0.8, 0.45, 80, 80, 80);"
                 + "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType) VALUES ('R1K', 'R0603', 'LEAD');"
                 + "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType) VALUES ('C100N', 'R0603', 'LEAD');"
                 + "DELETE FROM [PART] WHERE Code = 'NEWPART';";
@@ -133,9 +133,12 @@ namespace Robotics.Tests.NorteVel
             }));
             Form form = null;
             Assert.True(NorteVelApp.WaitFor(() => done || (form = app.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == type))) != null, 20000), type + " did not open");
+            if (form == null && failure != null)
+                throw new Exception("opener failed", failure);
             Assert.NotNull(form);
-            if (form != null)
-                act(form);
+            // A form is visible before its Load handler (which may wait on the controller) is done.
+            System.Threading.Thread.Sleep(500);
+            act(form);
             Assert.True(NorteVelApp.WaitFor(() => done, 20000), type + " did not close");
             if (failure != null)
                 throw new Exception("opener failed", failure);
@@ -245,6 +248,99 @@ namespace Robotics.Tests.NorteVel
             var db = Type.GetType("NorteVel.Global, NorteVel").GetField("g_DB").GetValue(null);
             string pkg = (string)typeof(Define).GetField("packageDB").GetValue(null);
             Assert.True((bool)db.GetType().GetMethod("ExistData").Invoke(db, new object[] { "SELECT * FROM [TRAY] WHERE ID = 'T2'", pkg }));
+        }
+    
+
+        // Double-clicking a pick row opens its feeder; Teaching reads the head's position from the
+        // controller (A3041 F2 100.000 50.000), Go moves the head (A3070); OK keeps the taught values.
+        [Fact]
+        public void FeederEditorTeachesAndGoesThroughTheController()
+        {
+            OpenJob();
+            UCGrid grid = Grid;
+            int sent = app.ControllerLines.Count(l => l.Contains("A3070"));
+            Modal("EditFeederData", () =>
+            {
+                DataGridView pick = Find<DataGridView>(grid, "grdPick");
+                Call(grid, "grdPick_CellDoubleClick", pick, new DataGridViewCellEventArgs(0, 0));
+            }, form =>
+            {
+                Assert.Equal("1", app.Ui(() => Find<Label>(form, "lblFeedNo").Text));
+                app.Ui(() => Call(form, "btnGo_Click", null, EventArgs.Empty));
+                Assert.True(app.WaitForRequest("A3070", sent));
+                app.Ui(() => Call(form, "btnTeaching_Click", null, EventArgs.Empty));
+                Assert.Equal("100.000", app.Ui(() => Find<TextBox>(form, "txtX").Text));
+                app.Ui(() =>
+                {
+                    Call(form, "btnOK_Click", null, EventArgs.Empty);
+                    form.DialogResult = DialogResult.OK;
+                });
+            });
+            Assert.Equal(100f, Job("pickData[0].Pos.x"));
+            Assert.Equal(50f, Job("pickData[0].Pos.y"));
+        }
+
+        // The nozzle changer shows the machine's holes (F6051 I7) and writes them back on OK.
+        [Fact]
+        public void NozzleChangerReadsAndWritesTheMachinesHoles()
+        {
+            OpenJob();
+            UCGrid grid = Grid;
+            app.SendEvent("REPLY F6050 I7 0 0 1 2 3 4 5");
+            System.Threading.Thread.Sleep(500);
+            try
+            {
+                int sent = app.ControllerLines.Count(l => l.Contains("F6060"));
+                Modal("NozzleInfo", () => Call(grid, "btnNozzle_Click", null, EventArgs.Empty), form =>
+                {
+                    Assert.Equal("1", form.GetType().GetField("headNozzle", Any).GetValue(form));
+                    Click(form, "btnOK_Click");
+                    Assert.True("It has been saved." == Answer(), string.Join("\n", app.ControllerLines));
+                    Assert.True(app.WaitForRequest("F6060", sent));
+                    app.Ui(() => form.DialogResult = DialogResult.Cancel);
+                });
+            }
+            finally
+            {
+                app.SendEvent("REPLY F6050 I1 0");
+            }
+        }
+
+        // PartSearch lists the database's parts; the chosen one joins the pick list.
+        [Fact]
+        public void PartSearchAddsADatabasePartToThePickList()
+        {
+            OpenJob();
+            foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
+                Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType, PickAngle) VALUES ('R10K', 'R0603', 'LEAD', 90);");
+            UCGrid grid = Grid;
+            Modal("PartSearch", () => Call(grid, "btnPart_Click", null, EventArgs.Empty), form => app.Ui(() =>
+            {
+                Find<TextBox>(form, "txtSearch").Text = "R10K";
+                DataGridView parts = Find<DataGridView>(form, "grdPartData");
+                Assert.Equal(1, parts.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                parts.CurrentCell = parts.Rows[0].Cells[0];
+                Call(form, "btnOK_Click", null, EventArgs.Empty);
+            }));
+            Assert.Equal(3, Job("options.PickNo"));
+            Assert.Equal("R10K", Cell("grdPick", 2, 1));
+            Assert.Equal(90f, Job("pickData[2].Pos.r"));
+        }
+
+        // The pick list is printed through CPrint's print preview.
+        [Fact]
+        public void PrintShowsThePickListInThePrintPreview()
+        {
+            OpenJob();
+            UCPEdit edit = app.Ui(() => Edit);
+            Modal("MessageBoxForm", () => edit.PrintData("PRINTPICK"), box =>
+            {
+                Button yes = app.Ui(() => box.Controls.OfType<Button>().First(b => b.Text == "Yes"));
+                box.BeginInvoke(new Action(yes.PerformClick));
+                Form preview = null;
+                Assert.True(NorteVelApp.WaitFor(() => (preview = app.Ui(() => Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault())) != null, 20000), "no print preview");
+                app.Ui(() => preview.Close());
+            });
         }
     }
 }
