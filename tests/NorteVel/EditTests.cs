@@ -106,6 +106,16 @@ namespace Robotics.Tests.NorteVel
             });
         }
 
+        static IEnumerable<Control> Flatten(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control grand in Flatten(child))
+                    yield return grand;
+            }
+        }
+
         static IEnumerable<GridItem> Flatten(GridItem item)
         {
             yield return item;
@@ -341,6 +351,55 @@ namespace Robotics.Tests.NorteVel
                 Assert.True(NorteVelApp.WaitFor(() => (preview = app.Ui(() => Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault())) != null, 20000), "no print preview");
                 app.Ui(() => preview.Close());
             });
+        }
+    
+
+        // Clicking feeder 2's lane in the strip selects its pick (C100N) in grid and property grid.
+        [Fact]
+        public void FeederStripClickSelectsItsPick()
+        {
+            OpenJob();
+            string shown = app.Ui(() =>
+            {
+                UCPEFeeder strip = Flatten(Edit).OfType<UCPEFeeder>().Single();
+                Control lanes = Find<PictureBox>(strip, "pnlFeeder");
+                int lane = Array.IndexOf((int[])strip.GetType().GetField("laneFeeder", Any).GetValue(strip), 2);
+                var rect = (System.Drawing.RectangleF)Call(strip, "LaneRect", lane);
+                Call(strip, "pnlFeeder_MouseClick", lanes, new MouseEventArgs(MouseButtons.Left, 1, (int)(rect.X + rect.Width / 2), (int)(rect.Y + 2), 0));
+                Assert.Equal(1, Find<DataGridView>(Edit, "grdPick").CurrentCell.RowIndex);
+                return Find<PropertyGrid>(Edit, "propertyGrid").SelectedObject.GetType().Name;
+            });
+            Assert.Equal("CPickProperty", shown);
+        }
+
+        // The mark editor refuses Inspect with no mark chosen; Add teaches a new mark through
+        // MarkInspection (V4070), whose result comes back as the controller's V4075 status 9.
+        [Fact]
+        public void MarkEditorAddsAMarkTaughtThroughMarkInspection()
+        {
+            OpenJob();
+            UCGrid grid = Grid;
+            int sent = app.ControllerLines.Count(l => l.Contains("V4070"));
+            Modal("EditMark", () => Call(grid, "btnMark_Click", null, EventArgs.Empty), form =>
+            {
+                app.Ui(() => Find<ListView>(form, "listViewMark").SelectedIndices.Clear());
+                Click(form, "inspectToolStripMenuItem_Click");
+                Assert.Equal(Text("Mark.Select"), Answer());
+
+                Click(form, "btnAdd_Click");
+                Assert.True(app.WaitForRequest("V4070 I6 1 3", sent));
+                Form insp = null;
+                Assert.True(NorteVelApp.WaitFor(() => (insp = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MarkInspection" && f.Visible))) != null, 10000));
+                app.SendEvent("V4075 I3F9 1 9 77 1.5 2.5 0.9 1.1 1.2 1.3 1.4 1.5 1.6");
+                Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Find<Button>(insp, "btnOK").Enabled), 10000), "no inspection result");
+                app.Ui(() => insp.DialogResult = DialogResult.OK);
+                Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => insp.Visible), 10000));
+                app.Ui(() => Call(form, "btnExit_Click", null, EventArgs.Empty));
+            });
+            Assert.Equal(3, Job("options.MarkNo"));
+            Assert.Equal(1.1f, Job("markData[2].D1"));
+            Assert.Equal(77, Job("markData[2].Area"));
+            Assert.True(Define.bSave);
         }
     }
 }
