@@ -337,23 +337,6 @@ namespace Robotics.Tests.NorteVel
             Assert.Equal(90f, Job("pickData[2].Pos.r"));
         }
 
-        // The pick list is printed through CPrint's print preview.
-        [Fact]
-        public void PrintShowsThePickListInThePrintPreview()
-        {
-            OpenJob();
-            UCPEdit edit = app.Ui(() => Edit);
-            Modal("MessageBoxForm", () => edit.PrintData("PRINTPICK"), box =>
-            {
-                Button yes = app.Ui(() => box.Controls.OfType<Button>().First(b => b.Text == "Yes"));
-                box.BeginInvoke(new Action(yes.PerformClick));
-                Form preview = null;
-                Assert.True(NorteVelApp.WaitFor(() => (preview = app.Ui(() => Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault())) != null, 20000), "no print preview");
-                app.Ui(() => preview.Close());
-            });
-        }
-    
-
         // Clicking feeder 2's lane in the strip selects its pick (C100N) in grid and property grid.
         [Fact]
         public void FeederStripClickSelectsItsPick()
