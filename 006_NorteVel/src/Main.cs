@@ -387,6 +387,8 @@ namespace NorteVel
             }
             CFileHandler.IniWriteValue("NETWORK", "PACKDBPATH", Define.packageDB, CaldetorPath + "\\System\\Caldetor.INI");
             CFileHandler.IniWriteValue("NETWORK", "PARTDBPATH", Define.partDB, CaldetorPath + "\\System\\Caldetor.INI");
+            // The package editor of DeviceDll (DB Search) works on the same package database.
+            DeviceDll.CDBHandler.packageDB = Define.packageDB;
             env.NetWorkDisplay(Conveyor);
         }        
 
