@@ -469,7 +469,10 @@ namespace TorbeRen.Common
             {
                 if (msgQueue.Count == 0)
                 {
-                    Application.DoEvents();
+                    // Waits for the next message. DoEvents here pumped the UI's queue from this worker
+                    // thread, which Mono's X11 driver does not allow (the program crashed); a short
+                    // sleep waits the same without spinning.
+                    Thread.Sleep(1);
                 }
                 else
                 {
