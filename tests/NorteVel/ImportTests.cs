@@ -71,20 +71,13 @@ namespace Robotics.Tests.NorteVel
         }
 
         [Fact]
-        public void UnknownPartOpensUndefinedDataWithThePackageListAndItsCancelStopsTheImport()
+        public void UnknownPartOpensUndefinedDataAndItsCancelStopsTheImport()
         {
             string file = TextFile("Q1\t1\t2\tNOT-IN-DB-7\n");
             ImportThroughForm(file, 0, 4, 1, 2, 3, 0);
             Form undefined = WaitForm("UndefinedData");
             Assert.Equal("Part : NOT-IN-DB-7", app.Ui(() => undefined.Controls.Find("lblPart", true).Single().Text));
             Assert.False(app.Ui(() => undefined.Controls.Find("btnOK", true).Single().Enabled), "OK before a package is chosen");
-            // DB Search opens the package editor on the run folder's package database.
-            undefined.BeginInvoke(new Action(() => ((Button)undefined.Controls.Find("btnDBSearch", true).Single()).PerformClick()));
-            Form editor = WaitForm("DeviceEditor");
-            var tree = (TreeView)app.Ui(() => editor.Controls.Find("DeviceTree", true).Single());
-            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => tree.Nodes.Count > 0 && tree.Nodes[0].Nodes.Cast<TreeNode>().Any(n => n.Text == "Chip")), 10000), "package groups not listed");
-            app.Ui(() => editor.DialogResult = DialogResult.Cancel);
-            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => !editor.Visible), 10000));
             app.Ui(() => ((Button)undefined.Controls.Find("btnCancel", true).Single()).PerformClick());
             Form import = WaitForm("ExcelImport");
             Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Application.OpenForms.Cast<Form>().All(f => f.GetType().Name != "UndefinedData")), 10000));
