@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -98,12 +99,12 @@ namespace Robotics.Tests.NorteVel
         }
     }
 
-    // The environment screen's update check (UpdateProgram) against Debian's pyftpdlib on the port the
-    // tests' App.config gives as FtpServer, with the user and password UpdateProgram.cs names. CheckVersion works in the running
+    // The environment screen's update check (UpdateProgram) against Debian's pyftpdlib on a port of its
+    // own, with the user and password UpdateProgram.cs names. CheckVersion works in the running
     // program's folder (here the test runner's): ZenriMex.exe is put there as run.sh puts it beside NorteVel.exe.
     public class UpdateCheckTests
     {
-        const int Port = 28521;
+        const int Port = 28614;
 
         [Fact]
         public void TheCheckReportsANewerMmiOnTheServer()
@@ -143,18 +144,32 @@ namespace Robotics.Tests.NorteVel
             Assert.StartsWith("ExecuteNonQuery : ", said.Single());
         }
 
-        // Clicks Update check on the main window's environment screen, answers the message box, and
-        // returns the line the screen put in its message list.
+        // Clicks Update check on the main window's environment screen with FtpServer at this class's
+        // port, answers the message box, and returns the line the screen put in its message list.
         static string Click(Func<bool> answer)
         {
             NorteVelApp app = NorteVelApp.Instance;
-            Control env = app.Ui(() => app.Main.Controls.Find("pnlMain", true).Single().Controls.Cast<Control>().Single(c => c is UCEnvironment));
-            var list = (ListBox)env.Controls.Find("lstMessage", true).Single();
-            int count = app.Ui(() => list.Items.Count);
-            env.BeginInvoke(new Action(((Button)env.Controls.Find("btnUpdate", true).Single()).PerformClick));
-            Assert.True(NorteVelApp.WaitFor(answer, 20000), "no message box");
-            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => list.Items.Count) > count, 10000));
-            return app.Ui(() => list.Items[0].ToString().Substring(10));
+            // The test process's configuration as Mono's ConfigurationManager holds it (FtpServer is the
+            // ZenriMex tests' port there): AppSettings is made from it on each read.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var config = (Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
+            KeyValueConfigurationElement setting = config.AppSettings.Settings["FtpServer"];
+            string before = setting.Value;
+            setting.Value = "127.0.0.1:" + Port;
+            try
+            {
+                Control env = app.Ui(() => app.Main.Controls.Find("pnlMain", true).Single().Controls.Cast<Control>().Single(c => c is UCEnvironment));
+                var list = (ListBox)env.Controls.Find("lstMessage", true).Single();
+                int count = app.Ui(() => list.Items.Count);
+                env.BeginInvoke(new Action(((Button)env.Controls.Find("btnUpdate", true).Single()).PerformClick));
+                Assert.True(NorteVelApp.WaitFor(answer, 20000), "no message box");
+                Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => list.Items.Count) > count, 10000));
+                return app.Ui(() => list.Items[0].ToString().Substring(10));
+            }
+            finally
+            {
+                setting.Value = before;
+            }
         }
 
         static Process StartServer(string root)

@@ -42,6 +42,9 @@ namespace Robotics.Tests.NorteVel
         {
             NorteVelApp app = NorteVelApp.Instance;
             Assert.True(NorteVelApp.WaitFor(() => Define.SocketClientState, 10000));
+            // Windows other tests left open (and a run they left going) would stand before the question.
+            app.Ui(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != app.Main).ToList()) f.Close(); });
+            Define.RunMode = 3;
             app.Main.BeginInvoke(new Action(app.Main.Close));
             bool asked = false;
             string exit = (string)typeof(Main).Assembly.GetType("NorteVel.GlobalLocalization").GetMethod("GetString").Invoke(null, new object[] { "Program.Exit" });

@@ -120,7 +120,6 @@ namespace Robotics.Tests.Optimizer
         {
             Process p = TestPaths.StartMono(TestPaths.Output("005_Optimizer", "Optimizer.exe"), file, Path.GetDirectoryName(file));
             p.StandardInput.Close();
-            s_Pid = p.Id;
             p.StandardOutput.ReadToEndAsync();
             p.StandardError.ReadToEndAsync();
             try
@@ -144,13 +143,10 @@ namespace Robotics.Tests.Optimizer
                 .Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).ToList();
         }
 
-        // The running Optimizer: only its windows are searched (other tests may leave windows on the display).
-        static int s_Pid;
-
         // Waits until a window with this title (or control with this text) is shown; returns its id.
         static string Window(string name)
         {
-            string id = Xdo("search --all --sync --onlyvisible --pid " + s_Pid + " --name \"^" + name + "$\"").Split('\n')[0];
+            string id = Xdo("search --sync --onlyvisible --name \"^" + name + "$\"").Split('\n')[0];
             System.Threading.Thread.Sleep(300);
             return id;
         }
