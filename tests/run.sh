@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds every part (Robotics.sln) and runs all tests under Mono; closes with "N passed, N failed".
-# NorteVel's tests (its main window stays open for all of them) and the Optimizer's (answered with
-# xdotool on the display) run in processes and displays of their own.
+# NorteVel's tests (its main window stays open for all tests of a process) and the Optimizer's
+# (answered with xdotool on the display) run in processes and displays of their own.
 set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build Robotics.sln -nologo -v q -clp:ErrorsOnly
@@ -9,8 +9,12 @@ export MONO_IOMAP=all
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 out=$(mktemp)
 rc=0
-for filter in "-nonamespace Robotics.Tests.NorteVel -nonamespace Robotics.Tests.Optimizer" \
-              "-namespace Robotics.Tests.Optimizer" "-namespace Robotics.Tests.NorteVel"; do
+# Each NorteVel test class gets a window, run folder and databases of its own.
+filters=("-nonamespace Robotics.Tests.NorteVel -nonamespace Robotics.Tests.Optimizer" "-namespace Robotics.Tests.Optimizer")
+for class in $(grep -h "^    public class" tests/NorteVel/*Tests.cs | awk '{print $3}'); do
+    filters+=("-class Robotics.Tests.NorteVel.$class")
+done
+for filter in "${filters[@]}"; do
     set +e
     xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none -noshadow $filter "$@" 2>&1 | tee -a "$out"
     r=${PIPESTATUS[0]}
