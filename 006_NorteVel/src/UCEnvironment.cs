@@ -30,45 +30,19 @@ namespace NorteVel
             ucSuctionBlow.EnableButton(bState);
         }
 
-        private void SetText(Control ctl, string text)
-        {
-            if (ctl.InvokeRequired)
-            {
-                ctl.Invoke(new MethodInvoker(delegate () { ctl.Text = text; }));
-            }
-            else
-            {
-                ctl.Text = text;
-            }
-        }
-
-        private void AddMessage(string text)
-        {
-            if (lstMessage.InvokeRequired)
-            {
-                lstMessage.Invoke(new MethodInvoker(delegate () { AddMessage(text); }));
-                return;
-            }
-            lstMessage.Items.Insert(0, DateTime.Now.ToString("HH:mm:ss") + "  " + text);
-            while (lstMessage.Items.Count > 200)
-            {
-                lstMessage.Items.RemoveAt(lstMessage.Items.Count - 1);
-            }
-        }
-
         /// <summary>
         /// conveyor is the M1001 answer: 0 first MMI of the line, 1 second, 2 refused.
         /// </summary>
         public void NetWorkDisplay(int conveyor)
         {
-            SetText(lblIDValue, Define.myID.ToString());
-            SetText(lblIPValue, Define.socketIP);
-            SetText(lblSocketValue, Define.SocketClientState ? "CONNECTED" : "DISCONNECTED");
-            SetText(lblNetValue, Define.NetWorkState ? "ON" : "OFF");
-            SetText(lblConvValue, conveyor.ToString());
-            SetText(lblInfoValue, Define.NetWorkInfomation.ToString());
-            SetText(lblSimulValue, Define.bSimul ? "ON" : "OFF");
-            SetText(lblDBValue, Define.packageDB + "  /  " + Define.partDB);
+            Global.SetText(lblIDValue, Define.myID.ToString());
+            Global.SetText(lblIPValue, Define.socketIP);
+            Global.SetText(lblSocketValue, Define.SocketClientState ? "CONNECTED" : "DISCONNECTED");
+            Global.SetText(lblNetValue, Define.NetWorkState ? "ON" : "OFF");
+            Global.SetText(lblConvValue, conveyor.ToString());
+            Global.SetText(lblInfoValue, Define.NetWorkInfomation.ToString());
+            Global.SetText(lblSimulValue, Define.bSimul ? "ON" : "OFF");
+            Global.SetText(lblDBValue, Define.packageDB + "  /  " + Define.partDB);
             EnableMachineButtons(Define.SocketClientState && Define.NetWorkState);
         }
 
@@ -83,7 +57,7 @@ namespace NorteVel
                 return;
             }
             sendprotocol.MMIConnectPermission(type, ref conveyor);
-            AddMessage("MMI connect " + type + ": " + Define.NetWorkInfomation);
+            Global.AddMessage(lstMessage, "MMI connect " + type + ": " + Define.NetWorkInfomation);
             NetWorkDisplay(conveyor);
         }
 
@@ -107,12 +81,12 @@ namespace NorteVel
                         sent++;
                     }
                 }
-                AddMessage("DB files sent: " + sent);
+                Global.AddMessage(lstMessage, "DB files sent: " + sent);
             }
             catch (Exception ex)
             {
                 CFileLog.SaveLogFile(Define.SocketLogPath, "DBFileSend", ex.Message);
-                AddMessage("DB file send failed: " + ex.Message);
+                Global.AddMessage(lstMessage, "DB file send failed: " + ex.Message);
             }
         }
 
@@ -127,10 +101,10 @@ namespace NorteVel
             string server = new UpdateProgram().CheckVersion(1).Trim();
             if (server == "")
             {
-                AddMessage("Update check failed");
+                Global.AddMessage(lstMessage, "Update check failed");
                 return;
             }
-            AddMessage("Update server MMI " + server + ", running " + running);
+            Global.AddMessage(lstMessage, "Update server MMI " + server + ", running " + running);
             if (!server.Equals(running) && MessageBox.Show("MMI " + server + " is on the update server (running " + running + "). Update now?", "Update", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 ProcessStartInfo psi = new ProcessStartInfo();
@@ -147,7 +121,7 @@ namespace NorteVel
         public void InterruptMessage(int code)
         {
             string text = CFileHandler.ReadMessage(code);
-            AddMessage("M1005 " + code + " " + text);
+            Global.AddMessage(lstMessage, "M1005 " + code + " " + text);
             Global.g_RemoteDB.SetMessage(text);
             ucSearchHome.bOrigin = false;
             EnableMachineButtons(Define.SocketClientState && Define.NetWorkState);

@@ -43,32 +43,6 @@ namespace NorteVel
             }
         }
 
-        private void SetText(Control ctl, string text)
-        {
-            if (ctl.InvokeRequired)
-            {
-                ctl.Invoke(new MethodInvoker(delegate () { ctl.Text = text; }));
-            }
-            else
-            {
-                ctl.Text = text;
-            }
-        }
-
-        private void AddMessage(string text)
-        {
-            if (lstMessage.InvokeRequired)
-            {
-                lstMessage.Invoke(new MethodInvoker(delegate () { AddMessage(text); }));
-                return;
-            }
-            lstMessage.Items.Insert(0, DateTime.Now.ToString("HH:mm:ss") + "  " + text);
-            while (lstMessage.Items.Count > 200)
-            {
-                lstMessage.Items.RemoveAt(lstMessage.Items.Count - 1);
-            }
-        }
-
         #region Run state
         /// <summary>
         /// Follows Define.RunMode: the button picture and the state text.
@@ -91,7 +65,7 @@ namespace NorteVel
         /// </summary>
         public void SetStatus()
         {
-            SetText(lblJobValue, Define.JobFileName);
+            Global.SetText(lblJobValue, Define.JobFileName);
             ProdStateWrite(false);
             StepDisplay(false);
         }
@@ -118,10 +92,10 @@ namespace NorteVel
                     Global.prodstate.BadBlockCountSum[0] = prot.MCS_RCV_INT[2];
                 }
             }
-            SetText(lblPlanValue, Global.prodset.PlannedCount.ToString());
-            SetText(lblOutputValue, Global.prodstate.CurrentOutputCount[0].ToString());
-            SetText(lblBlockValue, Global.prodstate.ProducedBlock[0] + " / " + Global.prodset.UsedBlockCount);
-            SetText(lblBadValue, Global.prodstate.BadBlockCount[0].ToString());
+            Global.SetText(lblPlanValue, Global.prodset.PlannedCount.ToString());
+            Global.SetText(lblOutputValue, Global.prodstate.CurrentOutputCount[0].ToString());
+            Global.SetText(lblBlockValue, Global.prodstate.ProducedBlock[0] + " / " + Global.prodset.UsedBlockCount);
+            Global.SetText(lblBadValue, Global.prodstate.BadBlockCount[0].ToString());
 
             Global.g_RemoteDB.SetPlan(Global.prodset.PlannedCount, Global.prodstate.CurrentOutputCount[0], Global.prodstate.ProducedBlock[0],
                                       Global.prodstate.BadBlockCount[0], Global.prodset.TotalStepNo);
@@ -141,7 +115,7 @@ namespace NorteVel
             {
                 Global.prodstate.CurrentStepCount[0] = Global.g_Interruptprotocol.MCS_RCV_INT[0];
             }
-            SetText(lblStepValue, Global.prodstate.CurrentStepCount[0] + " / " + Global.prodset.TotalStepNo);
+            Global.SetText(lblStepValue, Global.prodstate.CurrentStepCount[0] + " / " + Global.prodset.TotalStepNo);
         }
 
         /// <summary>
@@ -158,7 +132,7 @@ namespace NorteVel
             {
                 prgSpeed.Value = v;
             }
-            SetText(lblSpeedValue, value + " %");
+            Global.SetText(lblSpeedValue, value + " %");
         }
 
         /// <summary>
@@ -172,7 +146,7 @@ namespace NorteVel
                 return;
             }
             TimeSpan ts = TimeSpan.FromSeconds(Math.Max(prot.MCS_RCV_INT[0], 0));
-            SetText(lblRemainValue, string.Format("{0:00}:{1:00}:{2:00}", (int)ts.TotalHours, ts.Minutes, ts.Seconds));
+            Global.SetText(lblRemainValue, string.Format("{0:00}:{1:00}:{2:00}", (int)ts.TotalHours, ts.Minutes, ts.Seconds));
         }
 
         /// <summary>
@@ -186,10 +160,10 @@ namespace NorteVel
                 return;
             }
             bool ok = prot.MCS_RCV_INT[1] == 0;
-            SetText(lblAirValue, ok ? "OK" : "CHECK");
+            Global.SetText(lblAirValue, ok ? "OK" : "CHECK");
             if (!ok)
             {
-                AddMessage("Air filter check");
+                Global.AddMessage(lstMessage, "Air filter check");
             }
         }
         #endregion
@@ -247,7 +221,7 @@ namespace NorteVel
                 PickData pick = Global.g_JobData.pickData[i];
                 if (pick.Use == 1 && pick.FeederNo > 0 && pick.FeederNo < feederState.Length && feederState[pick.FeederNo] > 0)
                 {
-                    AddMessage("Feeder " + pick.FeederNo + " (" + pick.Name + ") is not ready");
+                    Global.AddMessage(lstMessage, "Feeder " + pick.FeederNo + " (" + pick.Name + ") is not ready");
                     return false;
                 }
             }
@@ -263,7 +237,7 @@ namespace NorteVel
             {
                 feederState[feederNo] = state;
             }
-            AddMessage("Feeder " + feederNo + " state " + state + (value >= 0 ? " (" + value + ")" : ""));
+            Global.AddMessage(lstMessage, "Feeder " + feederNo + " state " + state + (value >= 0 ? " (" + value + ")" : ""));
             ShowFeederState();
         }
 
@@ -274,7 +248,7 @@ namespace NorteVel
             {
                 text += (feederState[i] == 0 ? "O" : (feederState[i] > 0 ? "X" : "-"));
             }
-            SetText(lblFeederValue, text);
+            Global.SetText(lblFeederValue, text);
         }
 
         /// <summary>
@@ -283,7 +257,7 @@ namespace NorteVel
         public void PartEmpty()
         {
             int feederNo = Global.g_Interruptprotocol.MCS_RCV_INT[0];
-            AddMessage("Part empty: feeder " + feederNo + PartName(feederNo));
+            Global.AddMessage(lstMessage, "Part empty: feeder " + feederNo + PartName(feederNo));
         }
 
         /// <summary>
@@ -292,7 +266,7 @@ namespace NorteVel
         public void AutoPartRefill()
         {
             int feederNo = Global.g_Interruptprotocol.MCS_RCV_INT[0];
-            AddMessage("Part refill: feeder " + feederNo + PartName(feederNo) + " qty " + Global.g_Interruptprotocol.MCS_RCV_INT[1]);
+            Global.AddMessage(lstMessage, "Part refill: feeder " + feederNo + PartName(feederNo) + " qty " + Global.g_Interruptprotocol.MCS_RCV_INT[1]);
         }
 
         /// <summary>
@@ -301,7 +275,7 @@ namespace NorteVel
         public void PartAlarm()
         {
             SystemSounds.Exclamation.Play();
-            AddMessage("Part alarm: feeder " + Global.g_Interruptprotocol.MCS_RCV_INT[0]);
+            Global.AddMessage(lstMessage, "Part alarm: feeder " + Global.g_Interruptprotocol.MCS_RCV_INT[0]);
         }
 
         private string PartName(int feederNo)
