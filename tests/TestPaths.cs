@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
+using System.Threading;
 
 namespace Robotics.Tests
 {
@@ -44,6 +46,34 @@ namespace Robotics.Tests
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             info.EnvironmentVariables["LANG"] = "C.UTF-8";
             return Process.Start(info);
+        }
+
+        // pyftpdlib serving root to one user on 127.0.0.1:port, once it takes connections.
+        public static Process StartFtpServer(string root, int port, string user)
+        {
+            var info = new ProcessStartInfo("/usr/bin/python3",
+                "-m pyftpdlib -i 127.0.0.1 -p " + port + " -d \"" + root + "\" -u " + user + " -P \"<FTP_PASSWORD>\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            };
+            Process server = Process.Start(info);
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginErrorReadLine();
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                        return server;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            server.Kill();
+            throw new InvalidOperationException("pyftpdlib did not start on port " + port);
         }
     }
 }

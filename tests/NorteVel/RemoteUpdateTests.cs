@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -120,7 +119,7 @@ namespace Robotics.Tests.NorteVel
             File.WriteAllText(Path.Combine(root, "MMI", "MMI Version.txt"), "9.1.0.0\n");
             string running = FileVersionInfo.GetVersionInfo(typeof(Main).Assembly.Location).FileVersion;
             var asked = new List<string>();
-            Process server = StartServer(root);
+            Process server = TestPaths.StartFtpServer(root, Port, "ftp_user");
             try
             {
                 Assert.Equal("Update server MMI 9.1.0.0, running " + running, Click(FormDriver.Answer("No", asked)));
@@ -170,33 +169,6 @@ namespace Robotics.Tests.NorteVel
             {
                 setting.Value = before;
             }
-        }
-
-        static Process StartServer(string root)
-        {
-            var info = new ProcessStartInfo("/usr/bin/python3",
-                "-m pyftpdlib -i 127.0.0.1 -p " + Port + " -d \"" + root + "\" -u ftp_user -P \"<FTP_PASSWORD>\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardError = true,
-            };
-            Process server = Process.Start(info);
-            server.ErrorDataReceived += (s, e) => { };
-            server.BeginErrorReadLine();
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", Port))
-                        return server;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            server.Kill();
-            throw new InvalidOperationException("pyftpdlib did not start on port " + Port);
         }
     }
 }

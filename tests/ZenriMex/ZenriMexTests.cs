@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -26,7 +25,7 @@ namespace Robotics.Tests.ZenriMex
             File.WriteAllText(Path.Combine(root, "MMI", "MMI Version.txt"), "1.0.1");
             string target = TestPaths.TempDir();
 
-            using (Process server = StartServer(root))
+            using (Process server = TestPaths.StartFtpServer(root, Port, "updater_user"))
             {
                 try
                 {
@@ -60,33 +59,6 @@ namespace Robotics.Tests.ZenriMex
             using (Form form = Run(1, target))
                 Assert.Equal("Cannot connect to the update server.", form.Controls["lblStatus"].Text);
             Assert.Empty(Directory.GetFileSystemEntries(target));
-        }
-
-        private static Process StartServer(string root)
-        {
-            var info = new ProcessStartInfo("/usr/bin/python3",
-                "-m pyftpdlib -i 127.0.0.1 -p " + Port + " -d \"" + root + "\" -u updater_user -P \"<FTP_PASSWORD>\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardError = true,
-            };
-            Process server = Process.Start(info);
-            server.ErrorDataReceived += (s, e) => { };
-            server.BeginErrorReadLine();
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", Port))
-                        return server;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            server.Kill();
-            throw new InvalidOperationException("pyftpdlib did not start on port " + Port);
         }
 
         // Shows the form and pumps its messages until it offers Close, i.e. the download has ended.
