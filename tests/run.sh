@@ -14,15 +14,22 @@ filters=("-nonamespace Robotics.Tests.NorteVel -nonamespace Robotics.Tests.Optim
 for class in $(grep -h "^    public class" tests/NorteVel/*Tests.cs | awk '{print $3}'); do
     filters+=("-class Robotics.Tests.NorteVel.$class")
 done
+one=$(mktemp)
 for filter in "${filters[@]}"; do
-    set +e
-    xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none -noshadow $filter "$@" 2>&1 | tee -a "$out"
-    r=${PIPESTATUS[0]}
-    set -e
+    # Mono now and then aborts while it unloads the test domain after every test has finished
+    # ("free(): invalid next size" in mono_domain_free, no summary printed): that run goes again once.
+    for try in 1 2; do
+        set +e
+        xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none -noshadow $filter "$@" 2>&1 | tee "$one"
+        r=${PIPESTATUS[0]}
+        set -e
+        grep -q "Finished:" "$one" && grep -q "Native Crash Reporting" "$one" && ! grep -q "\[FAIL\]" "$one" && [ "$try" -eq 1 ] || break
+    done
+    cat "$one" >> "$out"
     [ "$r" -eq 0 ] || rc=$r
 done
 sum() { grep -oE "$1: [0-9]+" "$out" | awk '{s += $2} END {print s + 0}'; }
 total=$(sum Total); errors=$(sum Errors); failed=$(sum Failed); skipped=$(sum Skipped)
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
-rm -f "$out"
+rm -f "$out" "$one"
 exit "$rc"
