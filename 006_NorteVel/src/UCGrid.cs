@@ -192,7 +192,12 @@ namespace NorteVel
             copy.AllowUserToAddRows = false;
             foreach (DataGridViewColumn col in source.Columns)
             {
-                copy.Columns.Add((DataGridViewColumn)col.Clone());
+                // CPrint draws headers in the column's InheritedStyle, which under Mono lacks the
+                // grid's default font and colour: the column gets them under its own style.
+                DataGridViewColumn column = (DataGridViewColumn)col.Clone();
+                column.DefaultCellStyle = copy.DefaultCellStyle.Clone();
+                column.DefaultCellStyle.ApplyStyle(col.DefaultCellStyle);
+                copy.Columns.Add(column);
             }
             for (int i = 0; i < source.Rows.Count - 1; i++)
             {

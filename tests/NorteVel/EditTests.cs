@@ -337,6 +337,200 @@ namespace Robotics.Tests.NorteVel
             Assert.Equal(90f, Job("pickData[2].Pos.r"));
         }
 
+        // The board picture's panel and the centre of a drawn part or mark (Global.g_ArDrawDevice
+        // or g_ArDrawFiducial), in panel pixels.
+        Control Board
+        {
+            get { return app.Ui(() => Find<Control>(Edit, "pnlPCB")); }
+        }
+
+        static System.Drawing.Point Centre(string list, int index)
+        {
+            var shape = (CObjectPoint)((System.Collections.ArrayList)Type.GetType("NorteVel.Global, NorteVel").GetField(list).GetValue(null))[index];
+            return new System.Drawing.Point((int)shape.RotatePolygon.Average(p => p.X), (int)shape.RotatePolygon.Average(p => p.Y));
+        }
+
+        // A mouse event as the panel receives it (Control.OnMouseDown/Move/Up/Wheel).
+        void Mouse(Control c, string what, int x, int y, int delta = 0)
+        {
+            app.Ui(() => typeof(Control).GetMethod("OnMouse" + what, Any).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, delta) }));
+        }
+
+        // Press, hold until the picture's hold timer turns the press into a drag, move, release.
+        void Drag(System.Drawing.Point from, int dx, int dy)
+        {
+            Control board = Board;
+            UCPCBImgae image = app.Ui(() => Flatten(Edit).OfType<UCPCBImgae>().Single());
+            Mouse(board, "Down", from.X, from.Y);
+            Assert.True(NorteVelApp.WaitFor(() => (bool)typeof(UCPCBImgae).GetField("bMoving", Any).GetValue(image), 5000), "press did not become a drag");
+            Mouse(board, "Move", from.X + dx, from.Y + dy);
+            Mouse(board, "Up", from.X + dx, from.Y + dy);
+        }
+
+        // Dragging placement R2 and mark FID1 moves them by the dragged pixels over the drawing
+        // ratio, board Y upwards.
+        [Fact]
+        public void DraggingAPartOrMarkOnTheBoardMovesIt()
+        {
+            OpenJob();
+            float ratio = app.Ui(() => Define.Ratio);
+            Assert.True(ratio > 1, "ratio " + ratio);
+            Drag(app.Ui(() => Centre("g_ArDrawDevice", 1)), -53, -26);
+            Assert.Equal(40 - 53 / ratio, (float)Job("placeData[1].Pos.Org.x"), 2);
+            Assert.Equal(20 + 26 / ratio, (float)Job("placeData[1].Pos.Org.y"), 2);
+            Assert.Equal(20f, Job("placeData[0].Pos.Org.x"));
+            Assert.True(Define.bSave);
+
+            Drag(app.Ui(() => Centre("g_ArDrawFiducial", 0)), 20, 10);
+            Assert.Equal(5 + 20 / ratio, (float)Job("pcbData.MarkInfo[0].offset.x"), 2);
+            Assert.Equal(5 - 10 / ratio, (float)Job("pcbData.MarkInfo[0].offset.y"), 2);
+        }
+
+        // A wheel notch zooms by 0.1 (panel and parts grow); dragging the bare board pans it.
+        [Fact]
+        public void WheelZoomsTheBoardAndDraggingTheBoardPansIt()
+        {
+            OpenJob();
+            Control board = Board;
+            float ratio = app.Ui(() => Define.Ratio);
+            int partX = app.Ui(() => Centre("g_ArDrawDevice", 2).X);
+            Mouse(board, "Wheel", 0, 0, 120);
+            Assert.Equal(ratio + 0.1f, app.Ui(() => Define.Ratio), 3);
+            Assert.Equal((int)Math.Round(200 * (ratio + 0.1f)), app.Ui(() => board.Width));
+            Assert.True(app.Ui(() => Centre("g_ArDrawDevice", 2).X) > partX, "parts not redrawn at the new ratio");
+
+            System.Drawing.Point at = app.Ui(() => board.Location);
+            Mouse(board, "Down", 3, 3);
+            Mouse(board, "Move", 33, 23);
+            Mouse(board, "Up", 33, 23);
+            Assert.Equal(new System.Drawing.Point(at.X + 30, at.Y + 20), app.Ui(() => board.Location));
+            Assert.Equal(60f, Job("placeData[2].Pos.Org.x"));
+        }
+
+        // The visible form of that type on top, once it opened.
+        Form Shown(string type)
+        {
+            Form form = null;
+            Assert.True(NorteVelApp.WaitFor(() => (form = app.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == type))) != null, 20000), type + " did not open");
+            return form;
+        }
+
+        // In DeviceDll's package editor, the package row of that code chosen and OK.
+        void ChoosePackage(string code)
+        {
+            Form editor = Shown("DeviceEditor");
+            app.Ui(() =>
+            {
+                DataGridView packages = Find<DataGridView>(editor, "dataGridView");
+                packages.CurrentCell = packages.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == code).Cells[0];
+            });
+            Click(editor, "btnOK_Click");
+        }
+
+        static bool PartInDb(string code, string package)
+        {
+            var db = Type.GetType("NorteVel.Global, NorteVel").GetField("g_DB").GetValue(null);
+            return (bool)db.GetType().GetMethod("ExistData").Invoke(db, new object[] { "SELECT * FROM [PART] WHERE Code = '" + code + "' AND PkgCode = '" + package + "'", Define.partDB });
+        }
+
+        // A part the database lacks: PartSearch asks to make it, DeviceDll's package editor gives
+        // its package, the part is saved in the part database and joins the pick list.
+        [Fact]
+        public void PartSearchMakesANewPartThroughThePackageEditor()
+        {
+            OpenJob();
+            UCGrid grid = Grid;
+            Modal("PartSearch", () => Call(grid, "btnPart_Click", null, EventArgs.Empty), form =>
+            {
+                app.Ui(() => Find<TextBox>(form, "txtSearch").Text = "NEWPART");
+                Assert.Equal(0, app.Ui(() => Find<DataGridView>(form, "grdPartData").Rows.Count));
+                Click(form, "btnOK_Click");
+                Assert.Equal(Text("PartData.Add"), Answer());
+                ChoosePackage("R0603");
+            });
+            Assert.True(PartInDb("NEWPART", "R0603"));
+            Assert.Equal(3, Job("options.PickNo"));
+            Assert.Equal("NEWPART", Cell("grdPick", 2, 1));
+            Assert.Equal("R0603", Job("pickData[2].PackageName"));
+        }
+
+        // Opening a job whose parts and packages the database lacks asks for each in UndefinedData:
+        // OTHER9's Cancel gives it the default package, NOTINDB's DB Search the chosen one; both
+        // are then saved in the part database.
+        [Fact]
+        public void OpeningAJobWithUnknownPartsAsksForTheirPackages()
+        {
+            OpenJob();
+            foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
+                Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "DELETE FROM [PART] WHERE Code IN ('OTHER9', 'NOTINDB');");
+            string job = Path.Combine(app.RunDir, "CALDETOR", "JobFile", "edit-unknown.ssc");
+            File.WriteAllText(job, File.ReadAllText(Path.Combine(TestPaths.Root, "tests", "NorteVel", "data", "edit-small.ssc"))
+                .Replace("R1K R0603", "OTHER9 PKG8").Replace("C100N R0603", "NOTINDB PKG9").Replace("R1K", "OTHER9").Replace("C100N", "NOTINDB"));
+            app.Main.BeginInvoke(new Action(() => typeof(Main).GetMethod("ReadFile", Any).Invoke(app.Main, new object[] { job })));
+
+            Form first = Shown("UndefinedData");
+            Assert.Equal("Part : OTHER9", app.Ui(() => Find<Label>(first, "lblPart").Text));
+            Assert.False(app.Ui(() => Find<Button>(first, "btnOK").Enabled), "OK before a package is chosen");
+            first.BeginInvoke(new Action(Find<Button>(first, "btnCancel").PerformClick));
+            Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => first.Visible), 10000));
+
+            Form second = Shown("UndefinedData");
+            Assert.Equal("Package : PKG9", app.Ui(() => Find<Label>(second, "lblPack").Text));
+            Click(second, "btnDBSearch_Click");
+            ChoosePackage("R0603");
+            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Find<Button>(second, "btnOK").Enabled), 10000), "no package chosen");
+            second.BeginInvoke(new Action(Find<Button>(second, "btnOK").PerformClick));
+
+            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Define.JobFileName) == job, 20000), "job not opened");
+            Assert.Equal("NO_PACKAGE", Job("pickData[0].PackageName"));
+            Assert.Equal("R0603", Job("pickData[1].PackageName"));
+            Assert.Equal("Chip", Job("pickData[1].Group"));
+            Assert.True(PartInDb("OTHER9", "NO_PACKAGE"));
+            Assert.True(PartInDb("NOTINDB", "R0603"));
+        }
+
+        // PRINTPICK: Yes in the pick-or-place question opens CPrint's print preview on a copy of
+        // the pick list. Mono has no printer here ("No printers are installed."), so the page
+        // is drawn through the document's own BeginPrint/PrintPage handlers onto a bitmap.
+        [Fact]
+        public void PrintShowsThePickListInThePrintPreview()
+        {
+            OpenJob();
+            UCPEdit edit = app.Ui(() => Edit);
+            app.Main.BeginInvoke(new Action(() => edit.PrintData("PRINTPICK")));
+            Form box = Shown("MessageBoxForm");
+            box.BeginInvoke(new Action(app.Ui(() => Flatten(box).OfType<Button>().First(b => b.Text == "Yes")).PerformClick));
+            var preview = (PrintPreviewDialog)Shown("PrintPreviewDialog");
+            var document = app.Ui(() => preview.Document);
+            var print = ((Delegate)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", Any).GetValue(document)).Target;
+            var copy = (DataGridView)print.GetType().GetField("gw", Any).GetValue(print);
+            Assert.Equal(new[] { "R1K", "C100N" }, app.Ui(() => copy.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray()));
+
+            using (var bitmap = new System.Drawing.Bitmap(827, 1169))
+            using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                var page = new System.Drawing.Printing.PrintPageEventArgs(graphics, new System.Drawing.Rectangle(100, 100, 627, 969), new System.Drawing.Rectangle(0, 0, 827, 1169), null);
+                bool drawn = false;
+                app.Main.BeginInvoke(new Action(() =>
+                {
+                    Call(document, "OnBeginPrint", new System.Drawing.Printing.PrintEventArgs());
+                    Call(document, "OnPrintPage", page);
+                    drawn = true;
+                }));
+                // CPrint shows its failures in a message box, which would keep drawn false.
+                Assert.True(NorteVelApp.WaitFor(() => drawn, 10000), "page not drawn");
+                Assert.False(page.HasMorePages);
+                Assert.Equal(2, print.GetType().GetField("iRow", Any).GetValue(print));
+            }
+            // Mono's own box over the preview, then the preview closed.
+            Form none = Shown("MessageBoxForm");
+            Assert.Equal("No printers are installed.", none.GetType().GetField("msgbox_text", Any).GetValue(none));
+            none.BeginInvoke(new Action(app.Ui(() => Flatten(none).OfType<Button>().First(b => b.Text == "OK")).PerformClick));
+            Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => none.Visible), 10000));
+            app.Ui(() => preview.Close());
+            Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => preview.Visible), 10000));
+        }
+
         // Clicking feeder 2's lane in the strip selects its pick (C100N) in grid and property grid.
         [Fact]
         public void FeederStripClickSelectsItsPick()
