@@ -168,6 +168,8 @@ namespace Robotics.Tests.NorteVel
                 box.DialogResult = yes ? DialogResult.OK : DialogResult.Cancel;
                 return true;
             }), 20000), "no message box");
+            // MessageOpen drops a new message while the answered one has not yet returned.
+            Assert.True(NorteVelApp.WaitFor(() => Type.GetType("NorteVel.Global, NorteVel").GetField("message", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null) == null, 10000), "message box stays");
             return text;
         }
 
@@ -454,6 +456,24 @@ namespace Robotics.Tests.NorteVel
             Assert.Equal("R0603", Job("pickData[2].PackageName"));
         }
 
+        // A listed part whose package the database lacks is refused; the pick list stays.
+        [Fact]
+        public void PartSearchRefusesAPartWithoutItsPackage()
+        {
+            OpenJob();
+            foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
+                Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType) VALUES ('GHOST', 'NOPKG', 'LEAD');");
+            UCGrid grid = Grid;
+            Modal("PartSearch", () => Call(grid, "btnPart_Click", null, EventArgs.Empty), form =>
+            {
+                app.Ui(() => Find<TextBox>(form, "txtSearch").Text = "GHOST");
+                Click(form, "btnOK_Click");
+                Assert.Equal("데이터가 존재하지 않습니다.", Answer());
+                app.Ui(() => form.DialogResult = DialogResult.Cancel);
+            });
+            Assert.Equal(2, Job("options.PickNo"));
+        }
+
         // Opening a job whose parts and packages the database lacks asks for each in UndefinedData:
         // OTHER9's Cancel gives it the default package, NOTINDB's DB Search the chosen one; both
         // are then saved in the part database.
@@ -577,6 +597,30 @@ namespace Robotics.Tests.NorteVel
             Assert.Equal(1.1f, Job("markData[2].D1"));
             Assert.Equal(77, Job("markData[2].Area"));
             Assert.True(Define.bSave);
+        }
+
+        // Delete with no mark chosen is refused; the chosen mark is deleted after the question.
+        [Fact]
+        public void MarkEditorDeletesTheChosenMarkOnly()
+        {
+            OpenJob();
+            UCGrid grid = Grid;
+            Modal("EditMark", () => Call(grid, "btnMark_Click", null, EventArgs.Empty), form =>
+            {
+                ListView marks = app.Ui(() => Find<ListView>(form, "listViewMark"));
+                app.Ui(() => marks.SelectedIndices.Clear());
+                Click(form, "btnDelete_Click");
+                Assert.Equal(Text("Mark.Select"), Answer());
+                Assert.Equal(2, Job("options.MarkNo"));
+
+                app.Ui(() => marks.Items[0].Selected = true);
+                Click(form, "btnDelete_Click");
+                Assert.Equal(Text("Mark.Delete"), Answer());
+                Assert.True(NorteVelApp.WaitFor(() => (int)Job("options.MarkNo") == 1, 5000));
+                Assert.Equal(1, app.Ui(() => marks.Items.Count));
+                app.Ui(() => Call(form, "btnExit_Click", null, EventArgs.Empty));
+            });
+            Assert.Equal("FID2", Job("markData[0].Name"));
         }
     }
 }
