@@ -542,11 +542,14 @@ namespace Robotics.Tests.NorteVel
                 Assert.False(page.HasMorePages);
                 Assert.Equal(2, print.GetType().GetField("iRow", Any).GetValue(print));
             }
-            // Mono's own box over the preview, then the preview closed.
-            Form none = Shown("MessageBoxForm");
-            Assert.Equal("No printers are installed.", none.GetType().GetField("msgbox_text", Any).GetValue(none));
-            none.BeginInvoke(new Action(app.Ui(() => Flatten(none).OfType<Button>().First(b => b.Text == "OK")).PerformClick));
-            Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => none.Visible), 10000));
+            // Without a printer, Mono's own box over the preview; then the preview closed.
+            if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                Form none = Shown("MessageBoxForm");
+                Assert.Equal("No printers are installed.", none.GetType().GetField("msgbox_text", Any).GetValue(none));
+                none.BeginInvoke(new Action(app.Ui(() => Flatten(none).OfType<Button>().First(b => b.Text == "OK")).PerformClick));
+                Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => none.Visible), 10000));
+            }
             app.Ui(() => preview.Close());
             Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => preview.Visible), 10000));
         }
