@@ -27,24 +27,10 @@ namespace Robotics.Tests.NorteVel
                 + "DELETE FROM [PART] WHERE Code = 'NEWPART';";
             foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
                 foreach (string db in new[] { "SinglePkg.mdb", "SinglePart.mdb" })
-                    Sqlite(Path.Combine(app.RunDir, dir, db), sql.Split(';').Where(s => s.Contains(db.Contains("Pkg") ? "[LEAD]" : "[PART]")).Aggregate("", (a, s) => a + s + ";"));
-            string job = Path.Combine(app.RunDir, "CALDETOR", "JobFile", "edit-small.ssc");
-            File.Copy(Path.Combine(TestPaths.Root, "tests", "NorteVel", "data", "edit-small.ssc"), job, true);
-            app.Ui(() =>
-            {
-                typeof(Main).GetMethod("ReadFile", Any).Invoke(app.Main, new object[] { job });
-                Edit.BringToFront();
-            });
+                    NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, db), sql.Split(';').Where(s => s.Contains(db.Contains("Pkg") ? "[LEAD]" : "[PART]")).Aggregate("", (a, s) => a + s + ";"));
+            app.OpenJob("edit-small.ssc");
             Assert.Equal(3, Job("options.PlaceNo"));
             Define.bSave = false;
-        }
-
-        static void Sqlite(string mdb, string sql)
-        {
-            var p = Process.Start(new ProcessStartInfo("sqlite3", "'" + mdb + "'") { UseShellExecute = false, RedirectStandardInput = true });
-            p.StandardInput.Write(sql);
-            p.StandardInput.Close();
-            p.WaitForExit();
         }
 
         UCPEdit Edit
@@ -243,7 +229,7 @@ namespace Robotics.Tests.NorteVel
         {
             OpenJob();
             foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
-                Sqlite(Path.Combine(app.RunDir, dir, "SinglePkg.mdb"), "DELETE FROM [TRAY]; INSERT INTO [TRAY] (ID) VALUES ('T1');");
+                NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, "SinglePkg.mdb"), "DELETE FROM [TRAY]; INSERT INTO [TRAY] (ID) VALUES ('T1');");
             UCGrid grid = Grid;
             ClickRow("grdPick", 0);
             Modal("EditTray", () => Call(grid, "btnTray_Click", null, EventArgs.Empty), form =>
@@ -324,7 +310,7 @@ namespace Robotics.Tests.NorteVel
         {
             OpenJob();
             foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
-                Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType, PickAngle) VALUES ('R10K', 'R0603', 'LEAD', 90);");
+                NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType, PickAngle) VALUES ('R10K', 'R0603', 'LEAD', 90);");
             UCGrid grid = Grid;
             Modal("PartSearch", () => Call(grid, "btnPart_Click", null, EventArgs.Empty), form => app.Ui(() =>
             {
@@ -462,7 +448,7 @@ namespace Robotics.Tests.NorteVel
         {
             OpenJob();
             foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
-                Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType) VALUES ('GHOST', 'NOPKG', 'LEAD');");
+                NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "INSERT OR REPLACE INTO [PART] (Code, PkgCode, PkgType) VALUES ('GHOST', 'NOPKG', 'LEAD');");
             UCGrid grid = Grid;
             Modal("PartSearch", () => Call(grid, "btnPart_Click", null, EventArgs.Empty), form =>
             {
@@ -482,7 +468,7 @@ namespace Robotics.Tests.NorteVel
         {
             OpenJob();
             foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
-                Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "DELETE FROM [PART] WHERE Code IN ('OTHER9', 'NOTINDB');");
+                NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), "DELETE FROM [PART] WHERE Code IN ('OTHER9', 'NOTINDB');");
             string job = Path.Combine(app.RunDir, "CALDETOR", "JobFile", "edit-unknown.ssc");
             File.WriteAllText(job, File.ReadAllText(Path.Combine(TestPaths.Root, "tests", "NorteVel", "data", "edit-small.ssc"))
                 .Replace("R1K R0603", "OTHER9 PKG8").Replace("C100N R0603", "NOTINDB PKG9").Replace("R1K", "OTHER9").Replace("C100N", "NOTINDB"));

@@ -55,15 +55,36 @@ namespace Robotics.Tests.NorteVel
             {
                 foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
                 {
-                    string mdb = Path.Combine(run, dir, Path.GetFileNameWithoutExtension(sql) + ".mdb");
-                    var p = Process.Start(new ProcessStartInfo("sh", "-c \"sqlite3 '" + mdb + "' < '" + sql + "'\"") { UseShellExecute = false });
-                    p.WaitForExit();
+                    Sqlite(Path.Combine(run, dir, Path.GetFileNameWithoutExtension(sql) + ".mdb"), File.ReadAllText(sql));
                 }
             }
             string optimizer = Path.GetDirectoryName(TestPaths.Output("005_Optimizer", "Optimizer.exe"));
             foreach (string file in Directory.GetFiles(optimizer))
                 File.Copy(file, Path.Combine(run, "CALDETOR", "Optimizer", Path.GetFileName(file)));
             return run;
+        }
+
+        // Runs SQL on a run-folder database (the .mdb files are SQLite under the OleDb stand-in).
+        public static void Sqlite(string mdb, string sql)
+        {
+            var p = Process.Start(new ProcessStartInfo("sqlite3", "'" + mdb + "'") { UseShellExecute = false, RedirectStandardInput = true });
+            p.StandardInput.Write(sql);
+            p.StandardInput.Close();
+            p.WaitForExit();
+        }
+
+        // A job of tests/NorteVel/data copied into the run folder and opened as File > Open does after
+        // its dialog (Main.ReadFile, then the edit screen to the front); returns its path.
+        public string OpenJob(string name)
+        {
+            string job = Path.Combine(RunDir, "CALDETOR", "JobFile", name);
+            File.Copy(Path.Combine(TestPaths.Root, "tests", "NorteVel", "data", name), job, true);
+            Ui(() =>
+            {
+                typeof(global::NorteVel.Main).GetMethod("ReadFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Main, new object[] { job });
+                Main.edit.BringToFront();
+            });
+            return job;
         }
 
         public void Start(bool withController)

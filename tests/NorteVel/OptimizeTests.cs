@@ -109,15 +109,10 @@ namespace Robotics.Tests.NorteVel
             string data = Path.Combine(TestPaths.Root, "tests", "NorteVel", "data");
             foreach (string dir in new[] { "SINGLE/Component/Master", "SINGLE/Component" })
             {
-                Sh("sqlite3 '" + Path.Combine(app.RunDir, dir, "SinglePart.mdb") + "' < '" + Path.Combine(data, "opt-parts.sql") + "'");
-                Sh("sqlite3 '" + Path.Combine(app.RunDir, dir, "SinglePkg.mdb") + "' < '" + Path.Combine(data, "opt-packages.sql") + "'");
+                NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, "SinglePart.mdb"), File.ReadAllText(Path.Combine(data, "opt-parts.sql")));
+                NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, "SinglePkg.mdb"), File.ReadAllText(Path.Combine(data, "opt-packages.sql")));
             }
-            string job = Path.Combine(app.RunDir, "CALDETOR", "JobFile", "opt-small.ssc");
-            File.Copy(Path.Combine(data, "opt-small.ssc"), job, true);
-            app.Ui(() => typeof(global::NorteVel.Main).GetMethod("ReadFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Main, new object[] { job }));
-            // As File > Open does after reading: the edit screen comes to the front.
-            app.Ui(() => app.Main.edit.BringToFront());
-            Assert.Equal(job, Define.JobFileName);
+            Assert.Equal(app.OpenJob("opt-small.ssc"), Define.JobFileName);
             Assert.Equal(6, Job.options.PlaceNo);
         }
 
