@@ -94,15 +94,7 @@ namespace NorteVel
         /// </summary>
         public void GetMsg()
         {
-            string text = PickPIC.EventText(Global.g_Interruptprotocol);
-            if (lblStatus.InvokeRequired)
-            {
-                lblStatus.Invoke(new MethodInvoker(delegate () { lblStatus.Text = text; }));
-            }
-            else
-            {
-                lblStatus.Text = text;
-            }
+            Global.SetText(lblStatus, PickPIC.EventText(Global.g_Interruptprotocol));
         }
     }
 }

@@ -52,15 +52,7 @@ namespace NorteVel
 
         public void GetMsg()
         {
-            string text = EventText(Global.g_Interruptprotocol);
-            if (lblStatus.InvokeRequired)
-            {
-                lblStatus.Invoke(new MethodInvoker(delegate () { lblStatus.Text = text; }));
-            }
-            else
-            {
-                lblStatus.Text = text;
-            }
+            Global.SetText(lblStatus, EventText(Global.g_Interruptprotocol));
         }
 
         /// <summary>
