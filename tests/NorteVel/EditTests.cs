@@ -29,7 +29,7 @@ namespace Robotics.Tests.NorteVel
                 foreach (string db in new[] { "SinglePkg.mdb", "SinglePart.mdb" })
                     NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, db), sql.Split(';').Where(s => s.Contains(db.Contains("Pkg") ? "[LEAD]" : "[PART]")).Aggregate("", (a, s) => a + s + ";"));
             app.OpenJob("edit-small.ssc");
-            Assert.Equal(3, Job("options.PlaceNo"));
+            Assert.Equal(3, Global.g_JobData.options.PlaceNo);
             Define.bSave = false;
         }
 
@@ -41,21 +41,6 @@ namespace Robotics.Tests.NorteVel
         T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        // A value of the program's internal state by path, e.g. Job("placeData[1].Pos.Org.x").
-        static object Job(string path)
-        {
-            object o = Type.GetType("NorteVel.Global, NorteVel").GetField("g_JobData", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (string part in path.Split('.'))
-            {
-                string name = part.Split('[')[0];
-                FieldInfo f = o.GetType().GetField(name, Any);
-                o = f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o);
-                if (part.Contains("["))
-                    o = ((Array)o).GetValue(int.Parse(part.Split('[', ']')[1]));
-            }
-            return o;
         }
 
         static object Call(object target, string method, params object[] args)
@@ -181,13 +166,13 @@ namespace Robotics.Tests.NorteVel
             OpenJob();
             ClickRow("grdPlace", 1);
             SetProperty("PositionX", "33");
-            Assert.Equal(33f, Job("placeData[1].Pos.Org.x"));
+            Assert.Equal(33f, Global.g_JobData.placeData[1].Pos.Org.x);
             Assert.Equal("33", Cell("grdPlace", 1, 3));
             Assert.True(Define.bSave);
 
             ClickRow("grdPick", 0);
             SetProperty("FeederNo", "5");
-            Assert.Equal(5, Job("pickData[0].FeederNo"));
+            Assert.Equal(5, Global.g_JobData.pickData[0].FeederNo);
             Assert.Equal("5", Cell("grdPick", 0, 3));
         }
     
@@ -207,20 +192,20 @@ namespace Robotics.Tests.NorteVel
                 Find<TextBox>(form, "txtLocID").Text = "C9";
                 Call(form, "btnOK_Click", null, EventArgs.Empty);
             }));
-            Assert.Equal(4, Job("options.PlaceNo"));
+            Assert.Equal(4, Global.g_JobData.options.PlaceNo);
             Assert.Equal("C9", Cell("grdPlace", 3, 1));
-            Assert.Equal("C100N", Job("placeData[3].Name"));
+            Assert.Equal("C100N", Global.g_JobData.placeData[3].Name);
             Assert.True(Define.bSave);
 
             ClickRow("grdPlace", 0);
             Click(grid, "btnDelete_Click");
             Assert.StartsWith("Delete placement 1", Answer());
-            Assert.True(NorteVelApp.WaitFor(() => (int)Job("options.PlaceNo") == 3, 5000));
+            Assert.True(NorteVelApp.WaitFor(() => Global.g_JobData.options.PlaceNo == 3, 5000));
             Assert.Equal("R2", Cell("grdPlace", 0, 1));
 
             app.Ui(() => Call(grid, "btnRotate_Click", null, EventArgs.Empty));
-            Assert.Equal(80f, Job("pcbData.Width"));
-            Assert.Equal(100f, Job("pcbData.Length"));
+            Assert.Equal(80f, Global.g_JobData.pcbData.Width);
+            Assert.Equal(100f, Global.g_JobData.pcbData.Length);
             Assert.Equal("80 x 100", Cell("grdPCB", 0, 2));
         }
 
@@ -274,8 +259,8 @@ namespace Robotics.Tests.NorteVel
                     form.DialogResult = DialogResult.OK;
                 });
             });
-            Assert.Equal(100f, Job("pickData[0].Pos.x"));
-            Assert.Equal(50f, Job("pickData[0].Pos.y"));
+            Assert.Equal(100f, Global.g_JobData.pickData[0].Pos.x);
+            Assert.Equal(50f, Global.g_JobData.pickData[0].Pos.y);
         }
 
         // The nozzle changer shows the machine's holes (F6051 I7) and writes them back on OK.
@@ -320,9 +305,9 @@ namespace Robotics.Tests.NorteVel
                 parts.CurrentCell = parts.Rows[0].Cells[0];
                 Call(form, "btnOK_Click", null, EventArgs.Empty);
             }));
-            Assert.Equal(3, Job("options.PickNo"));
+            Assert.Equal(3, Global.g_JobData.options.PickNo);
             Assert.Equal("R10K", Cell("grdPick", 2, 1));
-            Assert.Equal(90f, Job("pickData[2].Pos.r"));
+            Assert.Equal(90f, Global.g_JobData.pickData[2].Pos.r);
         }
 
         // The board picture's panel and the centre of a drawn part or mark (Global.g_ArDrawDevice
@@ -364,14 +349,14 @@ namespace Robotics.Tests.NorteVel
             float ratio = app.Ui(() => Define.Ratio);
             Assert.True(ratio > 1, "ratio " + ratio);
             Drag(app.Ui(() => Centre("g_ArDrawDevice", 1)), -53, -26);
-            Assert.Equal(40 - 53 / ratio, (float)Job("placeData[1].Pos.Org.x"), 2);
-            Assert.Equal(20 + 26 / ratio, (float)Job("placeData[1].Pos.Org.y"), 2);
-            Assert.Equal(20f, Job("placeData[0].Pos.Org.x"));
+            Assert.Equal(40 - 53 / ratio, Global.g_JobData.placeData[1].Pos.Org.x, 2);
+            Assert.Equal(20 + 26 / ratio, Global.g_JobData.placeData[1].Pos.Org.y, 2);
+            Assert.Equal(20f, Global.g_JobData.placeData[0].Pos.Org.x);
             Assert.True(Define.bSave);
 
             Drag(app.Ui(() => Centre("g_ArDrawFiducial", 0)), 20, 10);
-            Assert.Equal(5 + 20 / ratio, (float)Job("pcbData.MarkInfo[0].offset.x"), 2);
-            Assert.Equal(5 - 10 / ratio, (float)Job("pcbData.MarkInfo[0].offset.y"), 2);
+            Assert.Equal(5 + 20 / ratio, Global.g_JobData.pcbData.MarkInfo[0].offset.x, 2);
+            Assert.Equal(5 - 10 / ratio, Global.g_JobData.pcbData.MarkInfo[0].offset.y, 2);
         }
 
         // A wheel notch zooms by 0.1 (panel and parts grow); dragging the bare board pans it.
@@ -392,7 +377,7 @@ namespace Robotics.Tests.NorteVel
             Mouse(board, "Move", 33, 23);
             Mouse(board, "Up", 33, 23);
             Assert.Equal(new System.Drawing.Point(at.X + 30, at.Y + 20), app.Ui(() => board.Location));
-            Assert.Equal(60f, Job("placeData[2].Pos.Org.x"));
+            Assert.Equal(60f, Global.g_JobData.placeData[2].Pos.Org.x);
         }
 
         // The visible form of that type on top, once it opened.
@@ -437,9 +422,9 @@ namespace Robotics.Tests.NorteVel
                 ChoosePackage("R0603");
             });
             Assert.True(PartInDb("NEWPART", "R0603"));
-            Assert.Equal(3, Job("options.PickNo"));
+            Assert.Equal(3, Global.g_JobData.options.PickNo);
             Assert.Equal("NEWPART", Cell("grdPick", 2, 1));
-            Assert.Equal("R0603", Job("pickData[2].PackageName"));
+            Assert.Equal("R0603", Global.g_JobData.pickData[2].PackageName);
         }
 
         // A listed part whose package the database lacks is refused; the pick list stays.
@@ -457,7 +442,7 @@ namespace Robotics.Tests.NorteVel
                 Assert.Equal("데이터가 존재하지 않습니다.", Answer());
                 app.Ui(() => form.DialogResult = DialogResult.Cancel);
             });
-            Assert.Equal(2, Job("options.PickNo"));
+            Assert.Equal(2, Global.g_JobData.options.PickNo);
         }
 
         // Opening a job whose parts and packages the database lacks asks for each in UndefinedData:
@@ -488,9 +473,9 @@ namespace Robotics.Tests.NorteVel
             second.BeginInvoke(new Action(Find<Button>(second, "btnOK").PerformClick));
 
             Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Define.JobFileName) == job, 20000), "job not opened");
-            Assert.Equal("NO_PACKAGE", Job("pickData[0].PackageName"));
-            Assert.Equal("R0603", Job("pickData[1].PackageName"));
-            Assert.Equal("Chip", Job("pickData[1].Group"));
+            Assert.Equal("NO_PACKAGE", Global.g_JobData.pickData[0].PackageName);
+            Assert.Equal("R0603", Global.g_JobData.pickData[1].PackageName);
+            Assert.Equal("Chip", Global.g_JobData.pickData[1].Group);
             Assert.True(PartInDb("OTHER9", "NO_PACKAGE"));
             Assert.True(PartInDb("NOTINDB", "R0603"));
         }
@@ -582,9 +567,9 @@ namespace Robotics.Tests.NorteVel
                 Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => insp.Visible), 10000));
                 app.Ui(() => Call(form, "btnExit_Click", null, EventArgs.Empty));
             });
-            Assert.Equal(3, Job("options.MarkNo"));
-            Assert.Equal(1.1f, Job("markData[2].D1"));
-            Assert.Equal(77, Job("markData[2].Area"));
+            Assert.Equal(3, Global.g_JobData.options.MarkNo);
+            Assert.Equal(1.1f, Global.g_JobData.markData[2].D1);
+            Assert.Equal(77, Global.g_JobData.markData[2].Area);
             Assert.True(Define.bSave);
         }
 
@@ -600,16 +585,16 @@ namespace Robotics.Tests.NorteVel
                 app.Ui(() => marks.SelectedIndices.Clear());
                 Click(form, "btnDelete_Click");
                 Assert.Equal(Text("Mark.Select"), Answer());
-                Assert.Equal(2, Job("options.MarkNo"));
+                Assert.Equal(2, Global.g_JobData.options.MarkNo);
 
                 app.Ui(() => marks.Items[0].Selected = true);
                 Click(form, "btnDelete_Click");
                 Assert.Equal(Text("Mark.Delete"), Answer());
-                Assert.True(NorteVelApp.WaitFor(() => (int)Job("options.MarkNo") == 1, 5000));
+                Assert.True(NorteVelApp.WaitFor(() => Global.g_JobData.options.MarkNo == 1, 5000));
                 Assert.Equal(1, app.Ui(() => marks.Items.Count));
                 app.Ui(() => Call(form, "btnExit_Click", null, EventArgs.Empty));
             });
-            Assert.Equal("FID2", Job("markData[0].Name"));
+            Assert.Equal("FID2", Global.g_JobData.markData[0].Name);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Robotics.Tests.NorteVel
             CreateBoard("IMPORTPCB", "100", "80");
 
             Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Define.JobFileName.EndsWith("\\JobFile\\import.ssc")), 20000), Define.JobFileName);
-            JobData job = Job;
+            JobData job = Global.g_JobData;
             Assert.Equal(3, job.options.PlaceNo);
             Assert.Equal(2, job.options.PickNo);
             Assert.Equal(new[] { "U1", "R1", "R2" }, job.placeData.Take(3).Select(p => p.LocID));
@@ -47,8 +47,8 @@ namespace Robotics.Tests.NorteVel
             ImportThroughForm(file, 0, 4, 1, 2, 3, 5);
             CreateBoard("TXTPCB", "50", "40");
 
-            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Define.JobFileName.EndsWith("\\JobFile\\import.ssc") && Job.pcbData.Name == "TXTPCB"), 20000), Define.JobFileName);
-            JobData job = Job;
+            Assert.True(NorteVelApp.WaitFor(() => app.Ui(() => Define.JobFileName.EndsWith("\\JobFile\\import.ssc") && Global.g_JobData.pcbData.Name == "TXTPCB"), 20000), Define.JobFileName);
+            JobData job = Global.g_JobData;
             Assert.Equal(2, job.options.PlaceNo);
             Assert.Equal(1, job.options.PickNo);
             Assert.Equal(new[] { "C1", "C2" }, job.placeData.Take(2).Select(p => p.LocID));
@@ -134,13 +134,11 @@ namespace Robotics.Tests.NorteVel
         {
             app.Ui(() =>
             {
-                object db = Internal("Global").GetField("g_DB").GetValue(null);
-                db.GetType().GetMethod("SaveDefaultPackage").Invoke(db, null);
+                Global.g_DB.SaveDefaultPackage();
                 foreach (string name in names.Where(s_Known.Add))
                 {
                     var pick = new PickData { Name = name, PackageName = "NO_PACKAGE", PackType = "LEAD" };
-                    string insert = (string)db.GetType().GetMethod("PartInsertQuery").Invoke(db, new object[] { pick, "LEAD" });
-                    db.GetType().GetMethod("ExecuteNonQeury").Invoke(db, new object[] { insert, Define.partDB });
+                    Global.g_DB.ExecuteNonQeury(Global.g_DB.PartInsertQuery(pick, "LEAD"), Define.partDB);
                 }
             });
         }
@@ -173,15 +171,5 @@ namespace Robotics.Tests.NorteVel
             return file;
         }
 
-        // Global is internal to NorteVel.
-        static Type Internal(string name)
-        {
-            return typeof(Main).Assembly.GetType("NorteVel." + name);
-        }
-
-        static JobData Job
-        {
-            get { return (JobData)Internal("Global").GetField("g_JobData").GetValue(null); }
-        }
     }
 }

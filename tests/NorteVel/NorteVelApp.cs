@@ -153,10 +153,16 @@ namespace Robotics.Tests.NorteVel
             Assert.True(WaitFor(() => ControllerLines.Count(l => l == line) > before, 10000), "stand-in did not take " + line);
         }
 
+        // Number of texts starting with prefix that the controller received.
+        public int Requests(string prefix)
+        {
+            return ControllerLines.Count(l => l.StartsWith("RECV") && l.Split(new[] { ' ' }, 3).Last().StartsWith(prefix));
+        }
+
         // Waits until the controller received a text starting with prefix (after the first `skip` such lines).
         public bool WaitForRequest(string prefix, int skip = 0, int timeout = 10000)
         {
-            return WaitFor(() => ControllerLines.Count(l => l.StartsWith("RECV") && l.Split(new[] { ' ' }, 3).Last().StartsWith(prefix)) > skip, timeout);
+            return WaitFor(() => Requests(prefix) > skip, timeout);
         }
 
         // Polls while the UI thread keeps running.

@@ -40,7 +40,7 @@ namespace Robotics.Tests.NorteVel
             Click("Nozzle", "OK");
             Assert.True(NorteVelApp.WaitFor(() => click.IsCompleted, 30000), "optimize did not finish");
 
-            JobData job = Job;
+            JobData job = Global.g_JobData;
             var picks = job.pickData.Take(job.options.PickNo).ToList();
             Assert.Equal(new[] { "OPT-C100N", "OPT-QFP44", "OPT-R10K" }, picks.Select(p => p.Name).OrderBy(n => n, StringComparer.Ordinal));
             Assert.All(picks, p => Assert.True(p.FeederNo > 0, p.Name + " has no lane"));
@@ -65,7 +65,7 @@ namespace Robotics.Tests.NorteVel
             OwnDisplay();
             IAsyncResult click = ClickOptimize(app);
             Click("Feeder Slot", "Cancel");
-            Assert.Equal((string)Internal("GlobalLocalization").GetMethod("GetString").Invoke(null, new object[] { "Opt.Fail" }), CloseMessage());
+            Assert.Equal(GlobalLocalization.GetString("Opt.Fail"), CloseMessage());
             Assert.True(NorteVelApp.WaitFor(() => click.IsCompleted, 10000));
             AssertUnchanged();
 
@@ -84,20 +84,9 @@ namespace Robotics.Tests.NorteVel
             }
         }
 
-        // Global and GlobalLocalization are internal to NorteVel.
-        static Type Internal(string name)
-        {
-            return typeof(global::NorteVel.Main).Assembly.GetType("NorteVel." + name);
-        }
-
-        static JobData Job
-        {
-            get { return (JobData)Internal("Global").GetField("g_JobData").GetValue(null); }
-        }
-
         static void AssertUnchanged()
         {
-            JobData job = Job;
+            JobData job = Global.g_JobData;
             Assert.Equal(3, job.options.PickNo);
             Assert.All(job.pickData.Take(3), p => Assert.Equal(0, p.FeederNo));
             Assert.Equal(new[] { "R1", "U1", "C1", "R2", "C2", "R3" }, job.placeData.Take(job.options.PlaceNo).Select(p => p.LocID));
@@ -113,7 +102,7 @@ namespace Robotics.Tests.NorteVel
                 NorteVelApp.Sqlite(Path.Combine(app.RunDir, dir, "SinglePkg.mdb"), File.ReadAllText(Path.Combine(data, "opt-packages.sql")));
             }
             Assert.Equal(app.OpenJob("opt-small.ssc"), Define.JobFileName);
-            Assert.Equal(6, Job.options.PlaceNo);
+            Assert.Equal(6, Global.g_JobData.options.PlaceNo);
         }
 
         // The optimize button of the edit screen's grid, then OK in the data check it opens.

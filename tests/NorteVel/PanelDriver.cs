@@ -16,12 +16,6 @@ namespace Robotics.Tests.NorteVel
             return (T)field.GetValue(owner);
         }
 
-        // The job in memory (NorteVel.Global.g_JobData; Global is internal).
-        public static global::NorteVel.JobData Job
-        {
-            get { return (global::NorteVel.JobData)typeof(global::NorteVel.Main).Assembly.GetType("NorteVel.Global").GetField("g_JobData").GetValue(null); }
-        }
-
         public static void Click(NorteVelApp app, Control root, string name)
         {
             app.Ui(() => ((Button)root.Controls.Find(name, true).Single()).PerformClick());
@@ -57,12 +51,6 @@ namespace Robotics.Tests.NorteVel
         {
             app.Ui(() => form.DialogResult = result);
             Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => form.Visible), 10000), form.GetType().Name + " did not close");
-        }
-
-        // Number of requests the controller received starting with prefix.
-        public static int Requests(NorteVelApp app, string prefix)
-        {
-            return app.ControllerLines.Count(l => l.StartsWith("RECV") && l.Split(new[] { ' ' }, 3).Last().StartsWith(prefix));
         }
     }
 }

@@ -26,11 +26,6 @@ namespace Robotics.Tests.NorteVel
             return app.Ui(() => app.Main.Controls.Find(control, true).First().Text);
         }
 
-        int Requests(string prefix)
-        {
-            return app.ControllerLines.Count(l => l.StartsWith("RECV") && l.Split(new[] { ' ' }, 3).Last().StartsWith(prefix));
-        }
-
         // Waits for an open form of the given type, returns its text and what act did with it.
         string OnDialog(string type, Action<Form> act, int timeout = 15000)
         {
@@ -73,7 +68,7 @@ namespace Robotics.Tests.NorteVel
         public void RunSendsTheJobShowsEventsAndAlarmsAndStopSendsP2022()
         {
             OpenJob();
-            int p2000 = Requests("P2000"), p2010 = Requests("P2010"), p2020 = Requests("P2020");
+            int p2000 = app.Requests("P2000"), p2010 = app.Requests("P2010"), p2020 = app.Requests("P2020");
             Assert.True((bool)Call("ProductionRun"));
             Assert.True(app.WaitForRequest("P2000", p2000) && app.WaitForRequest("P2010", p2010) && app.WaitForRequest("P2020 I2", p2020));
             Assert.Equal(0, Define.RunMode);
@@ -86,7 +81,7 @@ namespace Robotics.Tests.NorteVel
             Assert.True(NorteVelApp.WaitFor(() => Text("lblStepValue") == "1 / 2", 10000), Text("lblStepValue"));
 
             // An alarm opens ErrorDisplay with the alarm text; Reset answers the controller.
-            int m1582 = Requests("M1582");
+            int m1582 = app.Requests("M1582");
             app.SendEvent("M1585 I2 3 1001");
             string shown = OnDialog("ErrorDisplay", f => Click(f, "btnSAR_R_Click"));
             Assert.Contains("Alarm 1001", shown);
@@ -99,7 +94,7 @@ namespace Robotics.Tests.NorteVel
             Assert.NotNull(OnDialog("Message", f => f.Close()));
             Assert.True(exit.Join(10000) && closing.Cancel);
 
-            int p2022 = Requests("P2022");
+            int p2022 = app.Requests("P2022");
             Call("MachineRun");
             Assert.True(app.WaitForRequest("P2022 I1", p2022));
 
@@ -123,7 +118,7 @@ namespace Robotics.Tests.NorteVel
             app.Ui(() => insp.SetValue(null, Activator.CreateInstance(insp.FieldType, mark)));
             try
             {
-                int v4062 = Requests("V4062");
+                int v4062 = app.Requests("V4062");
                 app.SendEvent("V4065 I3 1 1 3001");
                 Assert.NotNull(OnDialog("Confirm", f => { f.DialogResult = DialogResult.Retry; }));
                 Assert.True(app.WaitForRequest("V4062 I2 1 2", v4062));
@@ -144,7 +139,7 @@ namespace Robotics.Tests.NorteVel
             PickPIC pic = app.Ui(() => { var f = new PickPIC(0); field.SetValue(null, f); f.Show(); return f; });
             try
             {
-                int p2210 = Requests("P2210");
+                int p2210 = app.Requests("P2210");
                 app.Ui(() => Click(pic, "btnTeach_Click"));
                 Assert.True(app.WaitForRequest("P2210 I1 1", p2210));
                 Assert.Contains(Descendants(pic), c => app.Ui(() => c.Text).StartsWith("X 100.000  Y 50.000"));
@@ -160,14 +155,14 @@ namespace Robotics.Tests.NorteVel
         [Fact]
         public void RunIsRefusedWithoutAJobOrWhenTheControllerRefuses()
         {
-            int p2000 = Requests("P2000");
+            int p2000 = app.Requests("P2000");
             Define.JobFileName = string.Empty;
             Define.RunMode = 3;
             var run = new Thread(() => Call("MachineRun"));
             run.Start();
             Assert.NotNull(OnDialog("Message", f => f.Close()));
             run.Join(10000);
-            Assert.Equal(p2000, Requests("P2000"));
+            Assert.Equal(p2000, app.Requests("P2000"));
 
             OpenJob();
             app.SendEvent("REPLY P2020 I1 8000");
