@@ -1885,14 +1885,14 @@ namespace NorteVel
         #region frmLoad LoadoingWindow Setting
         /// <summary>
         /// The loading window runs its own modal loop on a separate thread, so it keeps painting
-        /// while the UI thread is busy. The main form is disabled meanwhile. If a splash already
-        /// exists, this returns at once. Exceptions are swallowed.
+        /// while the UI thread is busy. The main form is disabled meanwhile. If a loading thread
+        /// already runs, this returns at once. Exceptions are swallowed.
         /// </summary>
         public void ShowLoading()
         {
             try
             {
-                if (splash != null)
+                if (thLoad != null)
                     return;
                 this.UseEnable(false);
                 Point p = AdjustLocation();
@@ -1922,18 +1922,19 @@ namespace NorteVel
         public delegate void CloseDelagateCallBack();
 
         /// <summary>
-        /// Runs on thLoad. ShowDialog blocks this thread until CloseLoadDialog closes the splash.
+        /// Runs on thLoad. ShowDialog blocks this thread until CloseLoadDialog closes the splash;
+        /// the splash is disposed only after its modal loop has ended.
         /// </summary>
         private void LoadDialog(object p)
         {
             try
             {
-                if (splash != null)
-                    return;
-                splash = new frmLoad();
-                splash.StartPosition = FormStartPosition.Manual;
-                splash.Location = (Point)p;
-                splash.ShowDialog();
+                frmLoad form = new frmLoad();
+                form.StartPosition = FormStartPosition.Manual;
+                form.Location = (Point)p;
+                splash = form;
+                form.ShowDialog();
+                form.Dispose();
             }
             catch
             {
@@ -1942,8 +1943,7 @@ namespace NorteVel
         }
         /// <summary>
         /// The splash belongs to thLoad, so closing goes through splash.Invoke onto that thread.
-        /// There it is closed and disposed, and both fields are cleared so the next ShowLoading can
-        /// start a new one.
+        /// There it is only closed, which ends its modal loop.
         /// </summary>
         private void CloseLoadDialog()
         {
@@ -1952,12 +1952,7 @@ namespace NorteVel
                 if (splash.InvokeRequired)
                     splash.Invoke(new CloseDelagateCallBack(CloseLoadDialog));
                 else
-                { 
                     splash.Close();
-                    splash.Dispose();
-                    splash = null;
-                    thLoad = null;
-                }
             }
             catch { }
         }
@@ -1972,17 +1967,24 @@ namespace NorteVel
         }
         
         /// <summary>
-        /// Does nothing while no splash is set. Otherwise it re-enables the form, then closes the
-        /// splash.
+        /// Does nothing while no loading thread runs. Otherwise it waits until thLoad has made the
+        /// splash's window, re-enables the form, closes the splash, waits for thLoad to end and
+        /// clears both fields so the next ShowLoading can start a new one.
         /// </summary>
         public void HideLoading()
         {
             try
             {
-                if (splash == null)
+                if (thLoad == null)
                     return;
+                while (thLoad.IsAlive && (splash == null || !splash.IsHandleCreated))
+                    Thread.Sleep(10);
                 this.UseEnable(true);
-                CloseLoadDialog();
+                if (thLoad.IsAlive)
+                    CloseLoadDialog();
+                thLoad.Join();
+                splash = null;
+                thLoad = null;
             }
             catch (Exception ex)
             {
