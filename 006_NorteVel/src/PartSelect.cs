@@ -94,7 +94,7 @@ namespace NorteVel
                 }
             }
 
-            if (cboPart.SelectedIndex == 0)
+            if (cboPart.SelectedIndex <= 0)
             {
                 Global.MessageOpen("Part를 선택해 주세요.", 2);
                 cboPart.Focus();

@@ -186,12 +186,24 @@ namespace Robotics.Tests.NorteVel
             {
                 DataGridView place = Find<DataGridView>(grid, "grdPlace");
                 Call(grid, "grdPlace_CellDoubleClick", place, new DataGridViewCellEventArgs(0, place.Rows.Count - 1));
-            }, form => app.Ui(() =>
+            }, form =>
             {
-                Find<ComboBox>(form, "cboPart").SelectedIndex = 2;
-                Find<TextBox>(form, "txtLocID").Text = "C9";
-                Call(form, "btnOK_Click", null, EventArgs.Empty);
-            }));
+                // A name typed into the box (no item picked, as typing leaves it) is refused.
+                app.Ui(() =>
+                {
+                    Find<TextBox>(form, "txtLocID").Text = "C9";
+                    Find<ComboBox>(form, "cboPart").SelectedIndex = -1;
+                    Find<ComboBox>(form, "cboPart").Text = "C100";
+                });
+                Click(form, "btnOK_Click");
+                Assert.Equal("Part를 선택해 주세요.", Answer());
+                Assert.True(app.Ui(() => form.Visible));
+                app.Ui(() =>
+                {
+                    Find<ComboBox>(form, "cboPart").SelectedIndex = 2;
+                    Call(form, "btnOK_Click", null, EventArgs.Empty);
+                });
+            });
             Assert.Equal(4, Global.g_JobData.options.PlaceNo);
             Assert.Equal("C9", Cell("grdPlace", 3, 1));
             Assert.Equal("C100N", Global.g_JobData.placeData[3].Name);
@@ -502,16 +514,19 @@ namespace Robotics.Tests.NorteVel
             {
                 var page = new System.Drawing.Printing.PrintPageEventArgs(graphics, new System.Drawing.Rectangle(100, 100, 627, 969), new System.Drawing.Rectangle(0, 0, 827, 1169), null);
                 bool drawn = false;
+                object rows = null;
+                // The rows printed are read at once: the preview's own page run starts again at row 0.
                 app.Main.BeginInvoke(new Action(() =>
                 {
                     Call(document, "OnBeginPrint", new System.Drawing.Printing.PrintEventArgs());
                     Call(document, "OnPrintPage", page);
+                    rows = print.GetType().GetField("iRow", Any).GetValue(print);
                     drawn = true;
                 }));
                 // CPrint shows its failures in a message box, which would keep drawn false.
                 Assert.True(NorteVelApp.WaitFor(() => drawn, 10000), "page not drawn");
                 Assert.False(page.HasMorePages);
-                Assert.Equal(2, print.GetType().GetField("iRow", Any).GetValue(print));
+                Assert.Equal(2, rows);
             }
             // Without a printer, Mono's own box over the preview; then the preview closed.
             if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
