@@ -1943,7 +1943,8 @@ namespace NorteVel
         }
         /// <summary>
         /// The splash belongs to thLoad, so closing goes through splash.Invoke onto that thread.
-        /// There it is only closed, which ends its modal loop.
+        /// There its DialogResult ends its modal loop; Mono ignores Close while another modal
+        /// window is active or has disabled the splash.
         /// </summary>
         private void CloseLoadDialog()
         {
@@ -1952,7 +1953,7 @@ namespace NorteVel
                 if (splash.InvokeRequired)
                     splash.Invoke(new CloseDelagateCallBack(CloseLoadDialog));
                 else
-                    splash.Close();
+                    splash.DialogResult = DialogResult.Cancel;
             }
             catch { }
         }
