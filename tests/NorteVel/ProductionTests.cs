@@ -119,9 +119,15 @@ namespace Robotics.Tests.NorteVel
             try
             {
                 int v4062 = app.Requests("V4062");
+                // The machine answers V4063 with 0 as its second integer.
+                app.Reply("REPLY V4062 I2 1 0");
                 app.SendEvent("V4065 I3 1 1 3001");
                 Assert.NotNull(OnDialog("Confirm", f => { f.DialogResult = DialogResult.Retry; }));
                 Assert.True(app.WaitForRequest("V4062 I2 1 2", v4062));
+                // The answer is read (the socket log's R line) before the next test's calls reach the
+                // window; else they run inside the reply wait's DoEvents and take its answer.
+                string log = Path.Combine(app.RunDir, "CALDETOR", "Log", "MMI");
+                Assert.True(NorteVelApp.WaitFor(() => Directory.GetFiles(log, "*.csv").Any(f => { try { return File.ReadAllText(f).Contains(",R,V4063"); } catch (IOException) { return false; } }), 10000));
             }
             finally
             {
