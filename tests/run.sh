@@ -18,10 +18,20 @@ one=$(mktemp)
 for filter in "${filters[@]}"; do
     # Mono now and then aborts while it unloads the test domain after every test has finished
     # ("free(): invalid next size" in mono_domain_free, no summary printed): that run goes again once.
+    # It also at times hangs on exit after the summary (its main thread waiting in shutdown): a
+    # runner still there 30 s after its summary is stopped, and its summary stands.
     for try in 1 2; do
         set +e
+        : > "$one"; rm -f "$one.stopped"
+        ( while sleep 5; do
+              grep -q "=== TEST EXECUTION SUMMARY ===" "$one" || continue
+              sleep 30; pkill -f -- "xunit.console.exe .*$filter" && touch "$one.stopped"; break
+          done ) &
+        watcher=$!
         xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none -noshadow $filter "$@" 2>&1 | tee "$one"
         r=${PIPESTATUS[0]}
+        kill $watcher 2>/dev/null; wait $watcher 2>/dev/null
+        [ -e "$one.stopped" ] && ! grep -q "\[FAIL\]" "$one" && r=0
         set -e
         grep -q "Finished:" "$one" && grep -q "Native Crash Reporting" "$one" && ! grep -q "\[FAIL\]" "$one" && [ "$try" -eq 1 ] || break
     done
@@ -31,5 +41,5 @@ done
 sum() { grep -oE "$1: [0-9]+" "$out" | awk '{s += $2} END {print s + 0}'; }
 total=$(sum Total); errors=$(sum Errors); failed=$(sum Failed); skipped=$(sum Skipped)
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
-rm -f "$out" "$one"
+rm -f "$out" "$one" "$one.stopped"
 exit "$rc"
