@@ -16,8 +16,9 @@ for class in $(grep -h "^    public class" tests/NorteVel/*Tests.cs | awk '{prin
 done
 one=$(mktemp)
 for filter in "${filters[@]}"; do
-    # Mono now and then aborts while it unloads the test domain after every test has finished
-    # ("free(): invalid next size" in mono_domain_free, no summary printed): that run goes again once.
+    # Mono now and then crashes natively (in mono_domain_free while it unloads the test domain after
+    # every test has finished, or in libgdiplus while a test runs): a crashed runner with no failed
+    # test goes again once, and one that printed no summary fails the run.
     # It also at times hangs on exit after the summary (its main thread waiting in shutdown): a
     # runner still there 30 s after its summary is stopped, and its summary stands.
     for try in 1 2; do
@@ -33,13 +34,15 @@ for filter in "${filters[@]}"; do
         kill $watcher 2>/dev/null; wait $watcher 2>/dev/null
         [ -e "$one.stopped" ] && ! grep -q "\[FAIL\]" "$one" && r=0
         set -e
-        grep -q "Finished:" "$one" && grep -q "Native Crash Reporting" "$one" && ! grep -q "\[FAIL\]" "$one" && [ "$try" -eq 1 ] || break
+        grep -q "Native Crash Reporting" "$one" && ! grep -q "\[FAIL\]" "$one" && [ "$try" -eq 1 ] || break
     done
+    grep -q "=== TEST EXECUTION SUMMARY ===" "$one" || { echo "no summary from the runner ($filter)" >> "$one"; r=1; }
     cat "$one" >> "$out"
     [ "$r" -eq 0 ] || rc=$r
 done
-sum() { grep -oE "$1: [0-9]+" "$out" | awk '{s += $2} END {print s + 0}'; }
+sum() { { grep -oE "$1: [0-9]+" "$out" || true; } | awk '{s += $2} END {print s + 0}'; }
 total=$(sum Total); errors=$(sum Errors); failed=$(sum Failed); skipped=$(sum Skipped)
+grep "^no summary from the runner" "$out" || true
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
 rm -f "$out" "$one" "$one.stopped"
 exit "$rc"
