@@ -20,7 +20,8 @@ for filter in "${filters[@]}"; do
     # every test has finished, or in libgdiplus while a test runs): a crashed runner with no failed
     # test goes again once, and one that printed no summary fails the run.
     # It also at times hangs on exit after the summary (its main thread waiting in shutdown): a
-    # runner still there 30 s after its summary is stopped, and its summary stands.
+    # runner still there 30 s after its summary is stopped, and its summary stands. A runner that
+    # hangs before (its crash report can) is stopped after 10 minutes and counts as crashed.
     for try in 1 2; do
         set +e
         : > "$one"; rm -f "$one.stopped"
@@ -29,12 +30,12 @@ for filter in "${filters[@]}"; do
               sleep 30; pkill -f -- "xunit.console.exe .*$filter" && touch "$one.stopped"; break
           done ) &
         watcher=$!
-        xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none -noshadow $filter "$@" 2>&1 | tee "$one"
+        timeout -k 10 600 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Robotics.Tests.dll -parallel none -noshadow $filter "$@" 2>&1 | tee "$one"
         r=${PIPESTATUS[0]}
         kill $watcher 2>/dev/null; wait $watcher 2>/dev/null
         [ -e "$one.stopped" ] && ! grep -q "\[FAIL\]" "$one" && r=0
         set -e
-        grep -q "Native Crash Reporting" "$one" && ! grep -q "\[FAIL\]" "$one" && [ "$try" -eq 1 ] || break
+        { grep -q "Native Crash Reporting" "$one" || [ "$r" -eq 124 ]; } && ! grep -q "\[FAIL\]" "$one" && [ "$try" -eq 1 ] || break
     done
     grep -q "=== TEST EXECUTION SUMMARY ===" "$one" || { echo "no summary from the runner ($filter)" >> "$one"; r=1; }
     cat "$one" >> "$out"
