@@ -126,8 +126,7 @@ namespace Robotics.Tests.NorteVel
                 Assert.True(app.WaitForRequest("V4062 I2 1 2", v4062));
                 // The answer is read (the socket log's R line) before the next test's calls reach the
                 // window; else they run inside the reply wait's DoEvents and take its answer.
-                string log = Path.Combine(app.RunDir, "CALDETOR", "Log", "MMI");
-                Assert.True(NorteVelApp.WaitFor(() => Directory.GetFiles(log, "*.csv").Any(f => { try { return File.ReadAllText(f).Contains(",R,V4063"); } catch (IOException) { return false; } }), 10000));
+                Assert.True(NorteVelApp.WaitFor(() => Directory.GetFiles(Define.SocketLogPath, "*.csv").Any(f => { try { return File.ReadAllText(f).Contains(",R,V4063"); } catch (IOException) { return false; } }), 10000));
             }
             finally
             {
