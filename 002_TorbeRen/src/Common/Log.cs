@@ -130,10 +130,10 @@ namespace TorbeRen.Common {
 					
 					// OpenOrCreate does not truncate; the seek to the end that follows is what
 					// makes every write an append.
-					System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate,    
-						System.IO.FileAccess.ReadWrite);
-
-					StreamWriter sw = new System.IO.StreamWriter(stream);
+					using (System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate,    
+						System.IO.FileAccess.ReadWrite))
+					using (StreamWriter sw = new System.IO.StreamWriter(stream))
+					{
 					sw.BaseStream.Seek(0, System.IO.SeekOrigin.End);
 
 					
@@ -163,6 +163,7 @@ namespace TorbeRen.Common {
 					sw.Flush();
 					sw.Close();
 					stream.Close();
+					}
 				}
 				catch(Exception ex)
 				{
