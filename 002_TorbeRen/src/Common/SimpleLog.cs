@@ -176,6 +176,8 @@ namespace TorbeRen.Common {
 					System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate,    
 						System.IO.FileAccess.ReadWrite);
 
+					using(stream)
+					{
 					StreamWriter sw = new System.IO.StreamWriter(stream);
 					// OpenOrCreate keeps the existing contents; seeking to the end makes this an
 					// append.
@@ -198,6 +200,7 @@ namespace TorbeRen.Common {
 					sw.Flush();
 					sw.Close();
 					stream.Close();
+					}
 				}
 				catch(Exception ex)
 				{
