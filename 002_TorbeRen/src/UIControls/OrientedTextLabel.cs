@@ -11,7 +11,7 @@ namespace TorbeRen.UIControls
 		/// <summary>
 		/// Text is kept here, not in the base Label. OnPaint draws it and never calls base.OnPaint.
 		/// </summary>
-		private string text;
+		private string text=string.Empty;
 		private Orientation textOrientation;
 		private Direction textDirection;
 		public OrientedTextLabel()
