@@ -51,9 +51,9 @@ namespace MacCreator
         {
             try
             {
-                // Only the first interface in the list is read, whatever its type, and indexing an
-                // empty list throws, which is caught below as a failure.
-                macAddr = NetworkInterface.GetAllNetworkInterfaces()[0].GetPhysicalAddress().ToString();
+                // The first Ethernet interface in the list is read; if there is none, the address
+                // stays empty and is treated as a failure by the caller.
+                macAddr = GetMacEthernetAddress();
             }
             catch
             {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Net.NetworkInformation;
 using Xunit;
 
@@ -7,7 +8,7 @@ namespace Robotics.Tests.MacCreator
     public class MacCreatorTests
     {
         [Fact]
-        public void WritesTheFirstInterfaceAddressOrSaysItFailed()
+        public void WritesTheFirstEthernetAddressOrSaysItFailed()
         {
             string dir = TestPaths.TempDir();
             var p = TestPaths.StartMono(TestPaths.Output("003_MacCreator", "MacCreator.exe"), "", dir);
@@ -15,7 +16,8 @@ namespace Robotics.Tests.MacCreator
             string output = p.StandardOutput.ReadToEnd();
             Assert.True(p.WaitForExit(20000));
 
-            string mac = NetworkInterface.GetAllNetworkInterfaces()[0].GetPhysicalAddress().ToString();
+            string mac = NetworkInterface.GetAllNetworkInterfaces().Where(n => n.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
+                .Select(n => n.GetPhysicalAddress().ToString()).FirstOrDefault() ?? string.Empty;
             string file = Path.Combine(dir, "DalviVik.mac");
             if (mac == string.Empty)
             {
