@@ -87,14 +87,14 @@ namespace Optimizer
 
             for (int i = 0; i < Global.g_MachineData.m_ArFeeder.Count; i++)
             {
-                pFeeder = (LCFFeeder)(Global.g_MachineData.m_ArFeeder[i]);
+                LCFFeeder pCandidate = (LCFFeeder)(Global.g_MachineData.m_ArFeeder[i]);
 
-                if (pFeeder.feederNo == index) break;
+                if (pCandidate.feederNo == index) { pFeeder = pCandidate; break; }
             }
 
             // Wider tape takes more adjacent slots, and unknown names count as one. For example,
             // 8mm + 12mm + 32mm gives 1 + 2 + 3 = 6.
-            switch (pFeeder.feederName)
+            switch (pFeeder == null ? null : pFeeder.feederName)
             {
                 case "8mm":  slot = 1; break;
                 case "12mm":
