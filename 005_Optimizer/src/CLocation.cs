@@ -118,9 +118,14 @@ namespace Optimizer
             for (int i = 0; i < Global.g_ClmJobData.arComp.Count; i++)
             {
                 ClmComponent clmComp = (ClmComponent)Global.g_ClmJobData.arComp[i];
-                // Adds one to the existing value instead of assigning it, so each call raises
-                // every count again.
-                clmComp.mountCount = clmComp.mountCount + 1;
+                // Set to the number of locations that place this part, so each call gives the
+                // same count.
+                clmComp.mountCount = 0;
+                for (int j = 0; j < Global.g_ClmJobData.arLocation.Count; j++)
+                {
+                    if (((ClmLocation)Global.g_ClmJobData.arLocation[j]).partName == clmComp.partName)
+                        clmComp.mountCount = clmComp.mountCount + 1;
+                }
 
                 // Must run after InspectionCameraDistance, because the sum is built from the
                 // stored camera distances.
@@ -143,7 +148,12 @@ namespace Optimizer
             for (int i = 0; i < Global.g_ClmJobData.arTrayComp.Count; i++)
             {
                 ClmComponent clmComp = (ClmComponent)Global.g_ClmJobData.arTrayComp[i];
-                clmComp.mountCount = clmComp.mountCount + 1;
+                clmComp.mountCount = 0;
+                for (int j = 0; j < Global.g_ClmJobData.arTrayLocation.Count; j++)
+                {
+                    if (((ClmLocation)Global.g_ClmJobData.arTrayLocation[j]).partName == clmComp.partName)
+                        clmComp.mountCount = clmComp.mountCount + 1;
+                }
 
                 clmComp.distance = MountDistance(clmComp.partName, clmComp.feederType);
             }
