@@ -499,10 +499,16 @@ namespace Optimizer
                 SupplyFeeder(countData.slotCount, component.partName);
             }
 
+            if (Global.g_OptimizerPickData.Count != Global.g_ClmJobData.arComp.Count)
+            {
+                bPickFeder = false;
+                return false;
+            }
+
             for (int i = 0; i < Global.g_OptimizerPickData.Count; i++)
             {
-                // The comparison does not depend on i. It fails when any part type got no feeder,
-                // and it is only checked when at least one feeder was assigned.
+                // The comparison does not depend on i and repeats the check above, which also
+                // covers the case of no feeder assigned at all.
                 if (Global.g_OptimizerPickData.Count != Global.g_ClmJobData.arComp.Count)
                 {
                     bPickFeder = false;
