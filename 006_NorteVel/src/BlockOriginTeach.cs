@@ -78,9 +78,15 @@ namespace NorteVel
         {
             // Zero-based index; the combo shows it plus one.
             this.blockNo = this.cboBlock.SelectedIndex;
-            this.resultX = Convert.ToSingle(string.Format("{0:F3}", this.txtResultX.Text));
-            this.resultY = Convert.ToSingle(string.Format("{0:F3}", this.txtResultY.Text));
-            this.angle = Convert.ToSingle(string.Format("{0:F3}", this.txtAngle.Text));
+            float x, y, r;
+            if (!float.TryParse(this.txtResultX.Text, out x) || !float.TryParse(this.txtResultY.Text, out y) || !float.TryParse(this.txtAngle.Text, out r))
+            {
+                base.DialogResult = DialogResult.None;
+                return;
+            }
+            this.resultX = (float)Math.Round(x, 3);
+            this.resultY = (float)Math.Round(y, 3);
+            this.angle = (float)Math.Round(r, 3);
         }
 
         private void btnTeach_Click(object sender, EventArgs e)
