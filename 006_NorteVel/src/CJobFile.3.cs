@@ -26,7 +26,7 @@ namespace NorteVel
         /// </summary>
         public static int MAKELONG(short a, short b)
         {
-            return ((int)(((short)(((int)(a)) & 0xffff)) | ((int)((short)(((int)(b)) & 0xffff))) << 16));
+            return ((int)(((ushort)(((int)(a)) & 0xffff)) | ((int)((short)(((int)(b)) & 0xffff))) << 16));
         }
 
         #region Create Pick File
