@@ -95,9 +95,8 @@ namespace NorteVel
             Global.g_JobData.cnnData[index].PlaceTime = Convert.ToInt32(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["PlaceTime"], (object)0));
             Global.g_JobData.cnnData[index].SizeTolerance = Convert.ToInt32(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["SizeTolerance"], (object)0));
 
-            // Unlike the fields around it, AutoTeach is converted directly, with no fallback
-            // passed through DataSetCast.
-            Global.g_JobData.cnnData[index].AutoTeach = Convert.ToBoolean(dsTemp.Tables["Pack"].Rows[0]["AutoTeach"]);
+            // false is passed as the AutoTeach fallback through DataSetCast.
+            Global.g_JobData.cnnData[index].AutoTeach = Convert.ToBoolean(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["AutoTeach"], (object)false));
             Global.g_JobData.cnnData[index].AutoTeachOffsetX = Convert.ToSingle(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["AutoTeachOffsetX"], (object)0));
             Global.g_JobData.cnnData[index].AutoTeachOffsetY = Convert.ToSingle(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["AutoTeachOffsetY"], (object)0));
             Global.g_JobData.cnnData[index].HoleSize = Convert.ToSingle(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["HoleSize"], (object)0));
