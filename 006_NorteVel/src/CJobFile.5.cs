@@ -192,13 +192,10 @@ namespace NorteVel
             Global.g_JobData.oddData[index].PickTime = Convert.ToInt32(Global.g_DB.DataSetCast(tempSet.Tables["Pack"].Rows[0]["PickTime"], 0));
             Global.g_JobData.oddData[index].PlaceTime = Convert.ToInt32(Global.g_DB.DataSetCast(tempSet.Tables["Pack"].Rows[0]["PlaceTime"], 0));
             Global.g_JobData.oddData[index].SizeTolerance = Convert.ToInt32(Global.g_DB.DataSetCast(tempSet.Tables["Pack"].Rows[0]["SizeTolerance"], 0));
-            // AutoTeach is the one Pack column converted directly, without DataSetCast. A DBNull
-            // here makes Convert.ToBoolean throw InvalidCastException. All fields above this line
-            // are already written when that happens, and AutoTeachOffsetX, AutoTeachOffsetY and
-            // HoleSize are not.
-            Global.g_JobData.oddData[index].AutoTeach = Convert.ToBoolean(tempSet.Tables["Pack"].Rows[0]["AutoTeach"]);
-            // The auto-teach offsets and HoleSize are floats that default to 0. They are written
-            // only when the AutoTeach conversion above succeeded.
+            // AutoTeach is read through DataSetCast like Polarity, so a missing value maps to
+            // false through the false passed to DataSetCast.
+            Global.g_JobData.oddData[index].AutoTeach = Convert.ToBoolean(Global.g_DB.DataSetCast(tempSet.Tables["Pack"].Rows[0]["AutoTeach"], false));
+            // The auto-teach offsets and HoleSize are floats that default to 0.
             Global.g_JobData.oddData[index].AutoTeachOffsetX = Convert.ToSingle(Global.g_DB.DataSetCast(tempSet.Tables["Pack"].Rows[0]["AutoTeachOffsetX"], 0));
             Global.g_JobData.oddData[index].AutoTeachOffsetY = Convert.ToSingle(Global.g_DB.DataSetCast(tempSet.Tables["Pack"].Rows[0]["AutoTeachOffsetY"], 0));
             Global.g_JobData.oddData[index].HoleSize = Convert.ToSingle(Global.g_DB.DataSetCast(tempSet.Tables["Pack"].Rows[0]["HoleSize"], 0));
