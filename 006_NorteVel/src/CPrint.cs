@@ -41,7 +41,7 @@ namespace NorteVel
             printDocument.PrintPage -= new PrintPageEventHandler(printDocument_PrintPage);
             printDocument.BeginPrint -= new PrintEventHandler(printDocument_BeginPrint);
             printDocument.Dispose();
-            gw.Dispose();
+            gw = null;
         }
 
         public void PrintForm()

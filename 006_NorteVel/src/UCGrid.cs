@@ -212,6 +212,7 @@ namespace NorteVel
             CPrint print = new CPrint(copy, pick ? "Pick Data" : "Place Data");
             print.PrintForm();
             print.Dispose();
+            copy.Dispose();
         }
         #endregion
 
