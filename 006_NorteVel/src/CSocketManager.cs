@@ -303,10 +303,12 @@ namespace NorteVel
 
         /// <summary>
         /// Command is an index into the observer list, not a message code; an index past the list
-        /// end throws.
+        /// end is ignored.
         /// </summary>
         public override void MessageReturn(string str, int Command)
         {
+            if (Command >= arObservers.Count)
+                return;
             ICtlMessage obj = (ICtlMessage)arObservers[Command];
             obj.ProtocolMessage(str);
         }
