@@ -444,7 +444,7 @@ namespace NorteVel
             // subtracts Y from the reference point.
             Pos = AbsoluteOriginPosition(pcbSide, Pos.X, Pos.Y);
 
-            this.RealCenterPoint = new PointF(originabsolutecoordinate.X + Pos.X, originabsolutecoordinate.Y + Pos.Y);
+            this.RealCenterPoint = new PointF(originabsolutecoordinate.X + Pos.X, originabsolutecoordinate.Y - Pos.Y);
             TransPoint();
 
             return Pos;
