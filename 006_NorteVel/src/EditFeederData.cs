@@ -92,7 +92,7 @@ namespace NorteVel
 			int num = -1;
 			try
 			{
-				num = Array.IndexOf<string>(Define.FDPitch, cboFeederType.Text);
+				num = Array.IndexOf<string>(Define.FeederType, cboFeederType.Text);
 			}
 			catch
 			{
