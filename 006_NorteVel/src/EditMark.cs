@@ -254,6 +254,7 @@ namespace NorteVel
 				return;
 			}
 			int num = 0;
+			MarkData removedMark = Global.g_JobData.markData[this.listViewMark.SelectedIndices[0]];
 			for (int i = 0; i < Global.g_JobData.options.MarkNo; i++)
 			{
 				MarkData markDatum = Global.g_JobData.markData[i];
@@ -266,6 +267,9 @@ namespace NorteVel
 					num++;
 				}
 			}
+			// The freed slot past the new count gets the removed object, so it shares no reference
+			// with a kept mark.
+			Global.g_JobData.markData[num] = removedMark;
 			this.listViewMark.Items.RemoveAt(this.listViewMark.SelectedIndices[0]);
 			Global.g_JobData.options.MarkNo--;
 			Define.bSave = true;

@@ -588,7 +588,8 @@ namespace Robotics.Tests.NorteVel
             Assert.True(Define.bSave);
         }
 
-        // Delete with no mark chosen is refused; the chosen mark is deleted after the question.
+        // Delete with no mark chosen is refused; the chosen mark is deleted after the question, and
+        // a mark added afterwards leaves the kept one as it was.
         [Fact]
         public void MarkEditorDeletesTheChosenMarkOnly()
         {
@@ -607,9 +608,18 @@ namespace Robotics.Tests.NorteVel
                 Assert.Equal(Text("Mark.Delete"), Answer());
                 Assert.True(NorteVelApp.WaitFor(() => Global.g_JobData.options.MarkNo == 1, 5000));
                 Assert.Equal(1, app.Ui(() => marks.Items.Count));
+
+                // A mark added after the delete goes to a slot of its own.
+                Click(form, "btnAdd_Click");
+                Form insp = null;
+                Assert.True(NorteVelApp.WaitFor(() => (insp = app.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MarkInspection" && f.Visible))) != null, 10000));
+                app.Ui(() => insp.DialogResult = DialogResult.Cancel);
+                Assert.True(NorteVelApp.WaitFor(() => !app.Ui(() => insp.Visible), 10000));
                 app.Ui(() => Call(form, "btnExit_Click", null, EventArgs.Empty));
             });
+            Assert.Equal(2, Global.g_JobData.options.MarkNo);
             Assert.Equal("FID2", Global.g_JobData.markData[0].Name);
+            Assert.NotEqual("FID2", Global.g_JobData.markData[1].Name);
         }
     }
 }
