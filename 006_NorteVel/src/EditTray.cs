@@ -548,6 +548,15 @@ namespace NorteVel
                 return false;
             }
 
+            // 두께
+            if (!float.TryParse(txtThick.Text, out tmpFloat))
+            {
+                Global.MessageOpen("Thickness를 다시 입력해 주세요.", Define.eMsgBtns.eOK);
+                txtThick.Text = string.Empty;
+                txtThick.Focus();
+                return false;
+            }
+
             // 자제 인식 시작 위치 X
             if (!int.TryParse(txtCurX.Text, out tmpInt))
             {
@@ -647,11 +656,12 @@ namespace NorteVel
             if (keyData == Keys.Return)
             {
                 // Enter saves from any control on the form. A failed save keeps the dialog open
-                // with focus on the bad field. The key is still passed on to the base class.
+                // with focus on the bad field. The key is consumed here so no button also acts on it.
                 if (Save())
                 {
                     DialogResult = DialogResult.OK;
                 }
+                return true;
             }
 
             // ESC키
