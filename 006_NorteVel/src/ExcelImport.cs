@@ -310,10 +310,11 @@ namespace NorteVel
                 sr.Close();
                 sr.Dispose();
             }
-            catch
+            catch (Exception ex)
             {
                 sr.Close();
                 sr.Dispose();
+                Global.MessageOpen(ex.Message);
             }
         }
 
