@@ -342,14 +342,18 @@ namespace NorteVel
         }
 
         /// <summary>
-        /// btnOK.DialogResult is OK, so a modal dialog closes after this handler returns, whether
-        /// or not the save succeeded.
+        /// btnOK.DialogResult is OK, so a modal dialog closes after this handler returns, unless
+        /// the save failed and the result is reset to None.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (SetAnc())
             {
                 Global.MessageOpen("It has been saved.", 2);
+            }
+            else
+            {
+                this.DialogResult = DialogResult.None;
             }
         }
 
@@ -566,6 +570,7 @@ namespace NorteVel
             resources.ApplyResources(this.pnlMachineAnc, "pnlMachineAnc");
             this.pnlMachineAnc.Name = "pnlMachineAnc";
             this.pnlMachineAnc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pnlMachineAnc_MouseDown);
+            this.pnlMachineAnc.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlJobAnc_Paint);
             // 
             // Popup
             // 
@@ -724,6 +729,7 @@ namespace NorteVel
             resources.ApplyResources(this.pnlHead, "pnlHead");
             this.pnlHead.Name = "pnlHead";
             this.pnlHead.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pnlHead_MouseDown);
+            this.pnlHead.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlJobAnc_Paint);
             // 
             // HeadPopUp
             // 
