@@ -428,8 +428,10 @@ namespace NorteVel
                         //Tray Feeeder
                         job.pickData[i].Type = 10;                                         //TrayFeeder 
                     }
-
-                    job.pickData[i].Type                            = ClmConvertFeederType(comp.feederID);
+                    else
+                    {
+                        job.pickData[i].Type                        = ClmConvertFeederType(comp.feederID);
+                    }
                     job.pickData[i].FeederType                      = Define.FeederType[job.pickData[i].Type];
                     job.pickData[i].ReelType                        = comp.reelType;
                     job.pickData[i].CameraType                      = 0;
