@@ -222,6 +222,12 @@ namespace NorteVel
                     // With 3 parts, PickNo becomes 4 and slot 3 is filled. The slot's existing
                     // object is overwritten field by field, and Index is kept equal to its
                     // position.
+                    string strFeeder = DataSetCast(pickDs.Tables["Part"].Rows[0]["Feeder"], "8mm").ToString();
+                    if (!strFeeder.Equals(string.Empty) && Array.IndexOf(Define.FeederType, strFeeder) < 0)
+                    {
+                        Global.MessageOpen("데이터가 존재하지 않습니다.", 2);
+                        return false;
+                    }
                     Global.g_JobData.options.PickNo++;
                     int nJobPickNo = Global.g_JobData.options.PickNo;
                     PickData pkData = Global.g_JobData.pickData[nJobPickNo - 1];
@@ -364,14 +370,14 @@ namespace NorteVel
         /// <returns></returns>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter closes with OK only when the save succeeds, and Escape cancels. Both keys
-            // still pass to the base handler.
+            // Enter closes with OK only when the save succeeds and is not passed on, and Escape
+            // cancels and still passes to the base handler.
             switch (keyData)
             {
                 case Keys.Return:
                     if (DataSave())
                         DialogResult = DialogResult.OK;
-                    break;
+                    return true;
                 case Keys.Escape:
                     DialogResult = DialogResult.Cancel;
                     break;
