@@ -164,7 +164,7 @@ namespace NorteVel
                 case Keys.Return:
                     if (DataSave())
                         this.DialogResult = DialogResult.OK;
-                    break;
+                    return true;
                 case Keys.Escape:
                     DialogResult = DialogResult.Cancel;
                     break;
