@@ -150,8 +150,15 @@ namespace NorteVel
             float Y = 0;
 
             // The second point minus the first: F (10, 5) and S (14, 9) give (4, 4).
-            X = Convert.ToSingle(txtSPosX.Text) - Convert.ToSingle(txtFPosX.Text);
-            Y = Convert.ToSingle(txtSPosY.Text) - Convert.ToSingle(txtFPosY.Text);
+            float fx, fy, sx, sy;
+            if (!float.TryParse(txtFPosX.Text, out fx) || !float.TryParse(txtFPosY.Text, out fy)
+                || !float.TryParse(txtSPosX.Text, out sx) || !float.TryParse(txtSPosY.Text, out sy))
+            {
+                Global.MessageOpen("float 형식의 데이터가 아닙니다", 2);
+                return;
+            }
+            X = sx - fx;
+            Y = sy - fy;
 
             if (type == 1)
             {
