@@ -285,10 +285,10 @@ namespace NorteVel
             // Ratio is 2.8.
             float HeightRatio = ImgHeight / pnlHeight;
 
-            // Returns before touching Ratio or the panel unless the view height exceeds both board
-            // dimensions. In that case Ratio keeps its previous value and the panel keeps the raw
-            // board size set by the caller.
-            if (ImgHeight <= pnlWidth || ImgHeight <= pnlHeight)
+            // Returns before touching Ratio or the panel when the board has no size. In that case
+            // Ratio keeps its previous value and the panel keeps the raw board size set by the
+            // caller.
+            if (pnlWidth <= 0 || pnlHeight <= 0)
             {
                 return;
             }
@@ -1039,9 +1039,11 @@ namespace NorteVel
                 Define.Ratio -= 0.1f;
             }
             // Ratio has already been changed when this check runs. At 0.1 or less the panel is
-            // left as it is.
+            // left as it is and a step down is taken back.
             if (Define.Ratio <= 0.1)
             {
+                if (e.Delta < 0)
+                    Define.Ratio += 0.1f;
                 return;
             }
 
@@ -1291,7 +1293,7 @@ namespace NorteVel
             }
 
             tempClickComp = null;
-            if (Global.g_JobData.options.BlockNo > 1 && Global.g_JobData.pcbData.BlkRun != 2)
+            if (Global.g_JobData.options.BlockNo > 1 && Global.g_JobData.pcbData.BlkRun != 2 && Global.g_JobData.pcbData.Shape != 0)
             {
                 bool blkdata = false;
                 tempBlockClickComp = null;
@@ -1682,8 +1684,8 @@ namespace NorteVel
                     float ResX = 0;
                     float ResY = 0;
 
-                    ResX = (float)((Math.Cos(radian) * (rp.X - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.x)) - (Math.Sin(radian) * rp.Y));
-                    ResY = (float)((Math.Sin(radian) * rp.X) + (Math.Cos(radian) * ((rp.Y - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.y))));
+                    ResX = (float)((Math.Cos(radian) * (rp.X - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.x)) - (Math.Sin(radian) * (rp.Y - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.y)));
+                    ResY = (float)((Math.Sin(radian) * (rp.X - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.x)) + (Math.Cos(radian) * ((rp.Y - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.y))));
 
                     // The result is written to the base part, not to the copy. Dragging any copy
                     // therefore moves the base part and every other copy along with it.
@@ -1723,8 +1725,8 @@ namespace NorteVel
                     float ResX = 0;
                     float ResY = 0;
 
-                    ResX = (float)((Math.Cos(radian) * (rp.X - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.x)) - (Math.Sin(radian) * rp.Y));
-                    ResY = (float)((Math.Sin(radian) * rp.X) + (Math.Cos(radian) * ((rp.Y - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.y))));
+                    ResX = (float)((Math.Cos(radian) * (rp.X - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.x)) - (Math.Sin(radian) * (rp.Y - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.y)));
+                    ResY = (float)((Math.Sin(radian) * (rp.X - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.x)) + (Math.Cos(radian) * ((rp.Y - Global.g_JobData.pcbData.BlkInfo[blockIndex].Org.y))));
 
                     // As with part copies, a dragged mark copy moves the base mark and MarkInfo
                     // entry at controlsIndex.
