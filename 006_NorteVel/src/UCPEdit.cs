@@ -806,7 +806,7 @@ namespace NorteVel
                             {
                                 if (Global.g_JobData.placeData[i].Step == stepNo)
                                 {
-                                    stepNo = Convert.ToInt32(e.OldValue);
+                                    stepNo = Convert.ToInt32(e.OldValue) - 1;
                                     break;
                                 }
                                 else
