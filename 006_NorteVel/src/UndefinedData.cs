@@ -132,10 +132,11 @@ namespace NorteVel
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter closes with OK only while btnOK is enabled. The key is still passed on to the
-            // base handler.
+            // Enter closes with OK only while btnOK is enabled, and sets the save flag as btnOK does.
+            // The key is still passed on to the base handler.
             if ((keyData == Keys.Return) && this.btnOK.Enabled)
             {
+                Define.bSave = true;
                 base.DialogResult = DialogResult.OK;
             }
             return base.ProcessCmdKey(ref msg, keyData);
