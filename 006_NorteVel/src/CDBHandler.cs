@@ -222,9 +222,9 @@ namespace NorteVel
                     curPickData.CompLength = Convert.ToSingle(packDT.Rows[0]["SizeX"]);
                     curPickData.CompWidth = Convert.ToSingle(packDT.Rows[0]["SizeY"]);
                     curPickData.CompHeight = Convert.ToSingle(packDT.Rows[0]["SizeZ"]);
-                    curPickData.AutoTeach = Convert.ToBoolean(packDT.Rows[0]["AutoTeach"]);
-                    // A DBNull offset becomes 0 and a DBNull hole size becomes 1.65. These are the
-                    // only columns read here that may be empty.
+                    curPickData.AutoTeach = Convert.ToBoolean(DataSetCast(packDT.Rows[0]["AutoTeach"], false));
+                    // A DBNull AutoTeach (above) becomes false, a DBNull offset 0 and a DBNull hole
+                    // size 1.65. These are the only columns read here that may be empty.
                     curPickData.AutoTeachOffsetX = Convert.ToSingle(DataSetCast(packDT.Rows[0]["AutoTeachOffsetX"], 0f));
                     curPickData.AutoTeachOffsetY = Convert.ToSingle(DataSetCast(packDT.Rows[0]["AutoTeachOffsetY"], 0f));
                     curPickData.HoleSize = Convert.ToSingle(DataSetCast(packDT.Rows[0]["HoleSize"], 1.65));

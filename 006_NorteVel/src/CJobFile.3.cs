@@ -297,9 +297,8 @@ namespace NorteVel
 			Global.g_JobData.ccsData[index].PickTime = Convert.ToInt32(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["PickTime"], 0));
 			Global.g_JobData.ccsData[index].PlaceTime = Convert.ToInt32(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["PlaceTime"], 0));
 			Global.g_JobData.ccsData[index].SizeTolerance = Convert.ToInt32(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["SizeTolerance"], 0));
-			// Converted without a fallback; Convert.ToBoolean throws on DBNull, so AutoTeach must
-			// be set in the Pack row.
-			Global.g_JobData.ccsData[index].AutoTeach = Convert.ToBoolean(aDataSet.Tables["Pack"].Rows[0]["AutoTeach"]);
+			// A DBNull AutoTeach reads as false.
+			Global.g_JobData.ccsData[index].AutoTeach = Convert.ToBoolean(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["AutoTeach"], false));
 			Global.g_JobData.ccsData[index].AutoTeachOffsetX = Convert.ToSingle(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["AutoTeachOffsetX"], 0));
 			Global.g_JobData.ccsData[index].AutoTeachOffsetY = Convert.ToSingle(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["AutoTeachOffsetY"], 0));
 			Global.g_JobData.ccsData[index].HoleSize = Convert.ToSingle(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["HoleSize"], 0));			
@@ -382,8 +381,8 @@ namespace NorteVel
 			Global.g_JobData.scsData[index].PickTime = Convert.ToInt32(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["PickTime"], 0));
 			Global.g_JobData.scsData[index].PlaceTime = Convert.ToInt32(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["PlaceTime"], 0));
 			Global.g_JobData.scsData[index].SizeTolerance = Convert.ToInt32(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["SizeTolerance"], 0));
-			// Throws on DBNull, the same as CCS.
-			Global.g_JobData.scsData[index].AutoTeach = Convert.ToBoolean(aDataSet.Tables["Pack"].Rows[0]["AutoTeach"]);
+			// A DBNull AutoTeach reads as false, the same as CCS.
+			Global.g_JobData.scsData[index].AutoTeach = Convert.ToBoolean(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["AutoTeach"], false));
 			Global.g_JobData.scsData[index].AutoTeachOffsetX = Convert.ToSingle(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["AutoTeachOffsetX"], 0));
 			Global.g_JobData.scsData[index].AutoTeachOffsetY = Convert.ToSingle(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["AutoTeachOffsetY"], 0));
 			Global.g_JobData.scsData[index].HoleSize = Convert.ToSingle(Global.g_DB.DataSetCast(aDataSet.Tables["Pack"].Rows[0]["HoleSize"], 0));			

@@ -185,9 +185,8 @@ namespace NorteVel
             Global.g_JobData.bgaData[index].PlaceTime = Convert.ToInt32(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["PlaceTime"], (object)0));
             Global.g_JobData.bgaData[index].SizeTolerance = Convert.ToInt32(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["SizeTolerance"], (object)0));
 
-            // Unlike the fields around it, AutoTeach is converted directly, with no fallback
-            // passed through DataSetCast.
-            Global.g_JobData.bgaData[index].AutoTeach = Convert.ToBoolean(dsTemp.Tables["Pack"].Rows[0]["AutoTeach"]);
+            // false is passed as the AutoTeach fallback through DataSetCast.
+            Global.g_JobData.bgaData[index].AutoTeach = Convert.ToBoolean(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["AutoTeach"], (object)false));
             Global.g_JobData.bgaData[index].AutoTeachOffsetX = Convert.ToSingle(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["AutoTeachOffsetX"], (object)0));
             Global.g_JobData.bgaData[index].AutoTeachOffsetY = Convert.ToSingle(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["AutoTeachOffsetY"], (object)0));
             Global.g_JobData.bgaData[index].HoleSize = Convert.ToSingle(Global.g_DB.DataSetCast(dsTemp.Tables["Pack"].Rows[0]["HoleSize"], (object)0));
