@@ -426,6 +426,7 @@ namespace NorteVel
 			{
 				SaveValue();
 				base.DialogResult = DialogResult.OK;
+				return true;
 			}
 			else if (keyData == Keys.Escape)
 			{

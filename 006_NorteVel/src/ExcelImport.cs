@@ -872,7 +872,7 @@ namespace NorteVel
 
         /// <summary>
         /// Escape cancels. Enter runs Save directly; unlike btnOK_Click, this path shows no loading
-        /// indicator and does not set Define.bSave. The base call still runs for every key.
+        /// indicator. The base call runs for every key but Enter.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
@@ -883,7 +883,11 @@ namespace NorteVel
             else if (keyData == Keys.Return)
             {
                 if (Save())
+                {
+                    Define.bSave = true;
                     DialogResult = DialogResult.OK;
+                }
+                return true;
             }
 
             return base.ProcessCmdKey(ref msg, keyData);

@@ -396,14 +396,14 @@ namespace NorteVel
                         Global.MessageOpen("It has been saved.", 2);
                         this.DialogResult = DialogResult.OK;
                     }
-                    break;
+                    return true;
                 case Keys.Escape:
                     this.DialogResult = DialogResult.Cancel;
                     break;
                 default:
                     break;
             }
-            // The key is still passed to the base handling after Enter or Escape.
+            // Escape is still passed to the base handling; Enter is not, so no button also acts on it.
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
