@@ -91,32 +91,32 @@ namespace NorteVel
 
         private void btnTeach_Click(object sender, EventArgs e)
         {
-            float num = 0f;
-            float num2 = 0f;
-            float num3 = 0f;
-            float num4 = 0f;
-            float num5 = 0f;
-            float num6 = 0f;
-            float num7 = 0f;
+            float refX = 0f;
+            float refY = 0f;
+            float originX = 0f;
+            float originY = 0f;
+            float rotation = 0f;
+            float headX = 0f;
+            float headY = 0f;
             // Cleared before validation, so any early exit leaves zeros in the fields.
             this.resultX = 0f;
             this.resultY = 0f;
-            if (!float.TryParse(this.txtRefX.Text, out num))
+            if (!float.TryParse(this.txtRefX.Text, out refX))
             {
                 Global.MessageOpen("Reference X 값이 잘못 들어갔습니다.", 2);
             }
-            else if (!float.TryParse(this.txtRefY.Text, out num2))
+            else if (!float.TryParse(this.txtRefY.Text, out refY))
             {
                 Global.MessageOpen("Reference Y 값이 잘못 들어갔습니다.", 2);
             }
-            else if (!float.TryParse(this.txtAngle.Text, out num5))
+            else if (!float.TryParse(this.txtAngle.Text, out rotation))
             {
                 Global.MessageOpen("Rotation 값이 잘못 들어갔습니다.", 2);
             }
             else
             {
-                num = Convert.ToSingle(this.txtRefX.Text);
-                num2 = Convert.ToSingle(this.txtRefY.Text);
+                refX = Convert.ToSingle(this.txtRefX.Text);
+                refY = Convert.ToSingle(this.txtRefY.Text);
                 Global.g_Protocols.SendClearData();
                 Global.g_Protocols.SND_ProcessMsg = "A3010";
                 Global.g_Protocols.SND_HeadMsg = "I1";
@@ -127,16 +127,16 @@ namespace NorteVel
                 // the result boxes keep their old text.
                 if (Define.SocketClientState && Define.NetWorkState && Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref strError) && (Global.g_Protocols.RCV_ProcessMsg == "A3011") && (Global.g_Protocols.RCV_HeadMsg == "F15"))
                 {
-                    num6 = Global.g_Protocols.MCS_RCV_FLOAT[0];
-                    num7 = Global.g_Protocols.MCS_RCV_FLOAT[1];
+                    headX = Global.g_Protocols.MCS_RCV_FLOAT[0];
+                    headY = Global.g_Protocols.MCS_RCV_FLOAT[1];
                     // Degrees to radians (π/180). Head minus board origin, minus the reference
                     // offset rotated by the block angle. At 90°, ref (10, 0) turns to (0, 10);
                     // head (150, 80) with origin (100, 50) gives (50 − 0, 30 − 10) = (50, 20).
                     float f = Convert.ToSingle(this.txtAngle.Text) * 0.017453292f;
-                    num3 = Define.PCBFixPosX + Global.g_JobData.pcbData.PCBOrg.x;
-                    num4 = Define.PCBFixPosY + Global.g_JobData.pcbData.PCBOrg.y;
-                    this.resultX = (num6 - num3) - (float)((Math.Cos((double)f) * num) - (Math.Sin((double)f) * num2));
-                    this.resultY = (num7 - num4) - (float)((Math.Sin((double)f) * num) + (Math.Cos((double)f) * num2));
+                    originX = Define.PCBFixPosX + Global.g_JobData.pcbData.PCBOrg.x;
+                    originY = Define.PCBFixPosY + Global.g_JobData.pcbData.PCBOrg.y;
+                    this.resultX = (headX - originX) - (float)((Math.Cos((double)f) * refX) - (Math.Sin((double)f) * refY));
+                    this.resultY = (headY - originY) - (float)((Math.Sin((double)f) * refX) + (Math.Cos((double)f) * refY));
                     this.txtResultX.Text = string.Format("{0:F3}", this.resultX);
                     this.txtResultY.Text = string.Format("{0:F3}", this.resultY);
                 }
