@@ -135,8 +135,8 @@ namespace NorteVel
                     float f = Convert.ToSingle(this.txtAngle.Text) * 0.017453292f;
                     originX = Define.PCBFixPosX + Global.g_JobData.pcbData.PCBOrg.x;
                     originY = Define.PCBFixPosY + Global.g_JobData.pcbData.PCBOrg.y;
-                    this.resultX = (headX - originX) - (float)((Math.Cos((double)f) * refX) - (Math.Sin((double)f) * refY));
-                    this.resultY = (headY - originY) - (float)((Math.Sin((double)f) * refX) + (Math.Cos((double)f) * refY));
+                    this.resultX = (headX - originX) - (float)((Math.Cos(f) * refX) - (Math.Sin(f) * refY));
+                    this.resultY = (headY - originY) - (float)((Math.Sin(f) * refX) + (Math.Cos(f) * refY));
                     this.txtResultX.Text = string.Format("{0:F3}", this.resultX);
                     this.txtResultY.Text = string.Format("{0:F3}", this.resultY);
                 }
