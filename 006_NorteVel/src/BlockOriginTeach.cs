@@ -103,15 +103,15 @@ namespace NorteVel
             this.resultY = 0f;
             if (!float.TryParse(this.txtRefX.Text, out refX))
             {
-                Global.MessageOpen("Reference X 값이 잘못 들어갔습니다.", 2);
+                Global.MessageOpen("Reference X 값이 잘못 들어갔습니다.", Define.M_ERROR);
             }
             else if (!float.TryParse(this.txtRefY.Text, out refY))
             {
-                Global.MessageOpen("Reference Y 값이 잘못 들어갔습니다.", 2);
+                Global.MessageOpen("Reference Y 값이 잘못 들어갔습니다.", Define.M_ERROR);
             }
             else if (!float.TryParse(this.txtAngle.Text, out rotation))
             {
-                Global.MessageOpen("Rotation 값이 잘못 들어갔습니다.", 2);
+                Global.MessageOpen("Rotation 값이 잘못 들어갔습니다.", Define.M_ERROR);
             }
             else
             {

@@ -571,7 +571,7 @@ namespace NorteVel
             // no exception was thrown.
             if (!compNameEquip)
             {
-                Global.MessageOpen("버젼정보가 일치하지 않습니다.", 2);
+                Global.MessageOpen("버젼정보가 일치하지 않습니다.", Define.M_ERROR);
                 return false;
             }
             return true;

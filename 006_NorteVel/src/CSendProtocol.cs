@@ -64,13 +64,13 @@ namespace NorteVel
             {
                 if (Global.g_Protocols.RCV_ProcessMsg != "A3611")
                 {
-                    Global.MessageOpen("Communication Error(TBox)", 2);
+                    Global.MessageOpen("Communication Error(TBox)", Define.M_ERROR);
                     return false;
                 }
             }
             else
             {
-                Global.MessageOpen("Communication Error(TBox)", 2);
+                Global.MessageOpen("Communication Error(TBox)", Define.M_ERROR);
                 return false;
             }
             return true;
@@ -107,7 +107,7 @@ namespace NorteVel
                 }
                 catch (Exception ex)
                 {
-                    Global.MessageOpen(ex.Message, 2);
+                    Global.MessageOpen(ex.Message, Define.M_ERROR);
                     return false;
                 }
                 //Job File경로에 파일 이름까지 넣어서 전달//
@@ -144,24 +144,24 @@ namespace NorteVel
                     // non-zero code fails with no message.
                     if (Global.g_Protocols.RCV_HeadMsg == "I2")
                     {
-                        Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), 2);
+                        Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), Define.M_ERROR);
                     }
                     else if (Global.g_Protocols.RCV_HeadMsg == "I4")
                     {
-                        Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), 2);
+                        Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), Define.M_ERROR);
                     }
 
                     return false;
                 }
                 else if (Global.g_Protocols.RCV_ProcessMsg != "P2001" && Global.g_Protocols.MCS_RCV_INT[0] != 0)
                 {
-                    Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), 2);
+                    Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), Define.M_ERROR);
                     return false;
                 }
             }
             else
             {
-                Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), 2);
+                Global.MessageOpen(GlobalLocalization.GetString("JobFile.SendError"), Define.M_ERROR);
                 return false;
             }
 
@@ -215,7 +215,7 @@ namespace NorteVel
             {
                 if (Global.g_Protocols.RCV_ProcessMsg != "P2011")
                 {
-                    Global.MessageOpen("Communication Error(Run Option)", 2);
+                    Global.MessageOpen("Communication Error(Run Option)", Define.M_ERROR);
                     return false;
                 }
                 else
@@ -244,15 +244,15 @@ namespace NorteVel
                             if (Global.g_Protocols.RCV_HeadMsg == "I1" ||
                                 Global.g_Protocols.MCS_RCV_INT[0] == 8000)
                             {
-                                Global.MessageOpen(GlobalLocalization.GetString("Run.Already"), 2);
+                                Global.MessageOpen(GlobalLocalization.GetString("Run.Already"), Define.M_ERROR);
                             }
                             else if (Global.g_Protocols.RCV_HeadMsg == "I2")
                             {
-                                Global.MessageOpen(sMessage + "\r\n" + sMessage2, 2);
+                                Global.MessageOpen(sMessage + "\r\n" + sMessage2, Define.M_ERROR);
                             }
                             else if (Global.g_Protocols.RCV_HeadMsg == "I3")
                             {
-                                Global.MessageOpen(sMessage + "\r\n" + sMessage2 + "\r\n" + sMessage3, 2);
+                                Global.MessageOpen(sMessage + "\r\n" + sMessage2 + "\r\n" + sMessage3, Define.M_ERROR);
                             }
                             return false;
                         }
@@ -261,7 +261,7 @@ namespace NorteVel
             }
             else
             {
-                Global.MessageOpen("Communication Error(Run Option)", 2);
+                Global.MessageOpen("Communication Error(Run Option)", Define.M_ERROR);
                 return false;
             }
 
@@ -347,21 +347,21 @@ namespace NorteVel
                             }
                             else
                             {
-                                Global.MessageOpen("Communication Error(MMI Connection)", 2);
+                                Global.MessageOpen("Communication Error(MMI Connection)", Define.M_ERROR);
                                 Define.NetWorkInfomation = 0;
                                 boolret = false;
                             }
                         }
                         else
                         {
-                            Global.MessageOpen("Communication Error(MMI Connection)", 2);
+                            Global.MessageOpen("Communication Error(MMI Connection)", Define.M_ERROR);
                             Define.NetWorkInfomation = 0;
                             boolret = false;
                         }
                     }
                     else
                     {
-                        Global.MessageOpen("Communication Error(MMI Connection)", 2);
+                        Global.MessageOpen("Communication Error(MMI Connection)", Define.M_ERROR);
                         Define.NetWorkInfomation = 0;
                         boolret = false;
                     }
@@ -406,13 +406,13 @@ namespace NorteVel
             {
                 if (Global.g_Protocols.RCV_ProcessMsg != "P2013")
                 {
-                    Global.MessageOpen("Communication Error(parameter)", 2); 
+                    Global.MessageOpen("Communication Error(parameter)", Define.M_ERROR); 
                     return false;
                 }
             }
             else
             {
-                Global.MessageOpen("Communication Error(parameter)", 2);
+                Global.MessageOpen("Communication Error(parameter)", Define.M_ERROR);
                 return false;
             }
 
@@ -455,7 +455,7 @@ namespace NorteVel
                 {
                     if (Global.g_Protocols.MCS_RCV_INT[0] == 8158)
                     {
-                        Global.MessageOpen(GlobalLocalization.GetString("DryRun.Fail"), 2);
+                        Global.MessageOpen(GlobalLocalization.GetString("DryRun.Fail"), Define.M_ERROR);
                     }
                     else if (Global.g_Protocols.RCV_ProcessMsg == "P2021" &&
                               Global.g_Protocols.RCV_HeadMsg == "I1" &&
@@ -463,11 +463,11 @@ namespace NorteVel
                     {
                         // Other non-zero codes in a proper P2021/I1 reply are looked up as message
                         // text through CFileHandler.ReadMessage.
-                        Global.MessageOpen(CFileHandler.ReadMessage(Global.g_Protocols.MCS_RCV_INT[0]), 2);
+                        Global.MessageOpen(CFileHandler.ReadMessage(Global.g_Protocols.MCS_RCV_INT[0]), Define.M_ERROR);
                     }
                     else
                     {
-                        Global.MessageOpen("Communication Error(Run)", 2);
+                        Global.MessageOpen("Communication Error(Run)", Define.M_ERROR);
                     }
 
                     return false;
@@ -475,7 +475,7 @@ namespace NorteVel
             }
             else
             {
-                Global.MessageOpen("Communication Error(Run Option)", 2);
+                Global.MessageOpen("Communication Error(Run Option)", Define.M_ERROR);
                 return false;
             }
 
@@ -551,7 +551,7 @@ namespace NorteVel
                         {
                             if (Global.g_Protocols.MCS_RCV_INT[0] == 8000)
                             {
-                                Global.MessageOpen("Machine is Running", 2);
+                                Global.MessageOpen("Machine is Running", Define.M_ERROR);
                                 return false;
                             }
                             return false;
@@ -559,7 +559,7 @@ namespace NorteVel
                     }
                     else
                     {
-                        Global.MessageOpen("Communication Error", 2); 
+                        Global.MessageOpen("Communication Error", Define.M_ERROR); 
                         return false;
                     }
                 }
@@ -567,7 +567,7 @@ namespace NorteVel
             }
             else
             {
-                Global.MessageOpen("Communication Error", 2);
+                Global.MessageOpen("Communication Error", Define.M_ERROR);
                 return false;
             }
 
@@ -608,13 +608,13 @@ namespace NorteVel
                 }
                 else
                 {
-                    Global.MessageOpen("Communication Error", 2); 
+                    Global.MessageOpen("Communication Error", Define.M_ERROR); 
                     return false;
                 }
             }
             else
             {
-                Global.MessageOpen("Communication Error", 2);
+                Global.MessageOpen("Communication Error", Define.M_ERROR);
                 return false;
             }
 
@@ -687,19 +687,19 @@ namespace NorteVel
                 {
                     if (Global.g_Protocols.RCV_HeadMsg != "I1")
                     {
-                        Global.MessageOpen("Communication Error", 2); 
+                        Global.MessageOpen("Communication Error", Define.M_ERROR); 
                         return;
                     }
                 }
                 else
                 {
-                    Global.MessageOpen("Communication Error", 2);
+                    Global.MessageOpen("Communication Error", Define.M_ERROR);
                     return;
                 }
             }
             else
             {
-                Global.MessageOpen("Communication Error", 2);
+                Global.MessageOpen("Communication Error", Define.M_ERROR);
                 return;
             }
         }
@@ -792,7 +792,7 @@ namespace NorteVel
                         if (Define.PCBFixPosX == 0f || Define.PCBFixPosY == 0f)
                         {
                             if (Global.MessageOpen(string.Format("(PCB FixPos X = {0:F3}, PCB FixPos Y = {1:F3}) 잘못 된 값이 입력 되었습니다.. 다시 시도 하시겠습니까?.",
-                                Define.PCBFixPosX, Define.PCBFixPosY), 1))
+                                Define.PCBFixPosX, Define.PCBFixPosY), Define.M_YESNO))
                             {
                                 SendPCBFixPosition();
                             }
@@ -831,19 +831,19 @@ namespace NorteVel
                     }
                     else
                     {
-                        Global.MessageOpen("Communication Error", 2);
+                        Global.MessageOpen("Communication Error", Define.M_ERROR);
                         return false;
                     }
                 }
                 else
                 {
-                    Global.MessageOpen("Communication Error", 2);
+                    Global.MessageOpen("Communication Error", Define.M_ERROR);
                     return false;
                 }
             }
             else
             {
-                Global.MessageOpen("Communication Error", 2);
+                Global.MessageOpen("Communication Error", Define.M_ERROR);
                 return false;
             }
 
@@ -878,19 +878,19 @@ namespace NorteVel
                     }
                     else
                     {
-                        Global.MessageOpen("Communication Error", 2); ;
+                        Global.MessageOpen("Communication Error", Define.M_ERROR); ;
                         return false;
                     }
                 }
                 else
                 {
-                    Global.MessageOpen("Communication Error", 2);
+                    Global.MessageOpen("Communication Error", Define.M_ERROR);
                     return false;
                 }
             }
             else
             {
-                Global.MessageOpen("Communication Error", 2);
+                Global.MessageOpen("Communication Error", Define.M_ERROR);
                 return false;
             }
 

@@ -117,12 +117,12 @@ namespace NorteVel
 			}
 			if (!Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref str))
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 			if (Global.g_Protocols.RCV_ProcessMsg != "M1061")
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 		}
@@ -141,17 +141,17 @@ namespace NorteVel
 			}
 			if (!Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref str))
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 			if (Global.g_Protocols.RCV_ProcessMsg != "I5301")
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 			if (Global.g_Protocols.RCV_HeadMsg != "I1")
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 		}
@@ -179,17 +179,17 @@ namespace NorteVel
 			}
 			if (!Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref str))
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 			if (Global.g_Protocols.RCV_ProcessMsg != "A3071")
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 			if (Global.g_Protocols.RCV_HeadMsg != "I1")
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 			// A reply value of 0 means the move succeeded. Only then does stepping between feeders
@@ -202,10 +202,10 @@ namespace NorteVel
 			}
 			if (Global.g_Protocols.MCS_RCV_INT[0] == 8000)
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
-			Global.MessageOpen("Communication Error", 2);
+			Global.MessageOpen("Communication Error", Define.M_ERROR);
 		}
 
 		/// <summary>
@@ -263,7 +263,7 @@ namespace NorteVel
 			}
 			if (Global.g_Protocols.RCV_ProcessMsg != "A3041")
 			{
-				Global.MessageOpen("Communication Error", 2);
+				Global.MessageOpen("Communication Error", Define.M_ERROR);
 				return;
 			}
 			if (Global.g_Protocols.RCV_HeadMsg != "F2")
@@ -308,7 +308,7 @@ namespace NorteVel
 				{
 					if (pickdata.FeederType != "MTF" && pickdata.FeederType != "TF" && pickdata.FeederType != "Shttle")
 					{
-						Global.MessageOpen(string.Concat(cboFeederType.SelectedItem.ToString(), " 로 변환 할 수 없습니다."), 2);
+						Global.MessageOpen(string.Concat(cboFeederType.SelectedItem.ToString(), " 로 변환 할 수 없습니다."), Define.M_ERROR);
 						comboBox.SelectedIndex = Array.IndexOf<string>(Define.CaldetorFeederType, Define.FeederType[pickdata.Type]);
 						return;
 					}
@@ -320,7 +320,7 @@ namespace NorteVel
 				{
 					if (pickdata.FeederType == "MTF" || pickdata.FeederType == "TF" || pickdata.FeederType == "Shttle")
 					{
-						Global.MessageOpen(string.Concat(cboFeederType.SelectedItem.ToString(), " 로 변환 할 수 없습니다."), 2);
+						Global.MessageOpen(string.Concat(cboFeederType.SelectedItem.ToString(), " 로 변환 할 수 없습니다."), Define.M_ERROR);
 						comboBox.SelectedIndex = Array.IndexOf<string>(Define.CaldetorFeederType, Define.FeederType[pickdata.Type]);
 						return;
 					}
@@ -470,7 +470,7 @@ namespace NorteVel
 			{
 				if (Global.g_Protocols.RCV_ProcessMsg != "A3501")
 				{
-					Global.MessageOpen("Communication Error", 2);
+					Global.MessageOpen("Communication Error", Define.M_ERROR);
 					return false;
 				}
 			}

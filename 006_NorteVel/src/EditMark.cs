@@ -245,10 +245,10 @@ namespace NorteVel
 		{
 			if (this.listViewMark.SelectedIndices.Count <= 0)
 			{
-				Global.MessageOpen(GlobalLocalization.GetString("Mark.Select"), 2);
+				Global.MessageOpen(GlobalLocalization.GetString("Mark.Select"), Define.M_ERROR);
 				return;
 			}
-			if (!Global.MessageOpen(GlobalLocalization.GetString("Mark.Delete"), 1))
+			if (!Global.MessageOpen(GlobalLocalization.GetString("Mark.Delete"), Define.M_YESNO))
 			{
 				this.listViewMark.Select();
 				return;
@@ -291,7 +291,7 @@ namespace NorteVel
 		{
 			if (this.listViewMark.SelectedIndices.Count <= 0)
 			{
-				Global.MessageOpen(GlobalLocalization.GetString("Mark.Select"), 2);
+				Global.MessageOpen(GlobalLocalization.GetString("Mark.Select"), Define.M_ERROR);
 				return;
 			}
 			this.index = this.listViewMark.SelectedIndices[0];

@@ -227,7 +227,7 @@ namespace NorteVel
 					// On failure it returns while still visible, so the operator can answer again.
 					if (!Global.g_Socket.SendMessage(text3, ref text2))
 					{
-						Global.MessageOpen("Receive Message TimeOut", 2);
+						Global.MessageOpen("Receive Message TimeOut", Define.M_ERROR);
 						return;
 					}
 					Hide();

@@ -126,7 +126,7 @@ namespace NorteVel
             // alarm and blocks the caller's action.
             if (!Define.SocketClientState || !Define.NetWorkState)
             {
-                MessageOpen(GlobalLocalization.GetString("Server.Check"), 2);
+                MessageOpen(GlobalLocalization.GetString("Server.Check"), Define.M_ERROR);
                 return false;
             }
             return true;

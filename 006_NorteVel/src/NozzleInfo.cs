@@ -81,7 +81,7 @@ namespace NorteVel
                 // at its "None" defaults.
                 if (Global.g_Protocols.RCV_ProcessMsg != "F6051")
                 {
-                    Global.MessageOpen("Communication Error", 2);
+                    Global.MessageOpen("Communication Error", Define.M_ERROR);
                     return false;
                 }
 
@@ -100,13 +100,13 @@ namespace NorteVel
                 }
                 else
                 {
-                    Global.MessageOpen("Communication Error", 2);
+                    Global.MessageOpen("Communication Error", Define.M_ERROR);
                     return false;
                 }                
             }
             else
             {
-                Global.MessageOpen("Communication Error", 2);
+                Global.MessageOpen("Communication Error", Define.M_ERROR);
                 return false;
             }
             return true;
@@ -170,13 +170,13 @@ namespace NorteVel
                 // Only reply F6061 counts as success.
                 if (Global.g_Protocols.RCV_ProcessMsg != "F6061")
                 {
-                    Global.MessageOpen("Communication Error", 2);
+                    Global.MessageOpen("Communication Error", Define.M_ERROR);
                     return false;
                 }                
             }
             else
             {
-                Global.MessageOpen("Communication Error", 2);
+                Global.MessageOpen("Communication Error", Define.M_ERROR);
                 return false;
             }
             return true;
@@ -349,7 +349,7 @@ namespace NorteVel
         {
             if (SetAnc())
             {
-                Global.MessageOpen("It has been saved.", 2);
+                Global.MessageOpen("It has been saved.", Define.M_ERROR);
             }
             else
             {
@@ -393,7 +393,7 @@ namespace NorteVel
                     // F6061. On failure it stays open.
                     if (SetAnc())
                     {
-                        Global.MessageOpen("It has been saved.", 2);
+                        Global.MessageOpen("It has been saved.", Define.M_ERROR);
                         this.DialogResult = DialogResult.OK;
                     }
                     return true;
@@ -422,13 +422,13 @@ namespace NorteVel
                 // Only reply A3901 counts as success.
                 if (Global.g_Protocols.RCV_ProcessMsg != "A3901")
                 {
-                    Global.MessageOpen("Communication Error(ANC)", 2);
+                    Global.MessageOpen("Communication Error(ANC)", Define.M_ERROR);
                     return false;
                 }
             }
             else
             {
-                Global.MessageOpen("Communication Error(ANC)", 2);
+                Global.MessageOpen("Communication Error(ANC)", Define.M_ERROR);
                 return false;
             }
             return true;

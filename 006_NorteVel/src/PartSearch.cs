@@ -145,7 +145,7 @@ namespace NorteVel
 
             if (this.grdPartData.Rows.Count == 0)
             {
-                if (Global.MessageOpen(GlobalLocalization.GetString("PartData.Add"), 1))
+                if (Global.MessageOpen(GlobalLocalization.GetString("PartData.Add"), Define.M_YESNO))
                 { // 선택한 파츠 데이터가 없습니다!!\n작성하시겠습니까?
 
                     CDevice device = new CDevice();
@@ -166,7 +166,7 @@ namespace NorteVel
                             // The search text as typed becomes the new part's name.
                             if (!Global.g_DB.InsertPartData(this.txtSearch.Text, strGroup, strSubGroup, strPackName))
                             {
-                                Global.MessageOpen("파트 데이터가 저장되지 않았습니다.", 2);
+                                Global.MessageOpen("파트 데이터가 저장되지 않았습니다.", Define.M_ERROR);
                                 return false;
                             }
 
@@ -195,7 +195,7 @@ namespace NorteVel
             {
                 if (this.grdPartData.CurrentCell == null)
                 {
-                    Global.MessageOpen(GlobalLocalization.GetString("PartData.Select"), 1);
+                    Global.MessageOpen(GlobalLocalization.GetString("PartData.Select"), Define.M_YESNO);
                     return false;
                 }
 
@@ -211,7 +211,7 @@ namespace NorteVel
             // used.
             if (pickDs.Tables["Part"].Rows.Count == 0 || pickDs.Tables["Pack"].Rows.Count == 0)
             {
-                Global.MessageOpen("데이터가 존재하지 않습니다.", 2);
+                Global.MessageOpen("데이터가 존재하지 않습니다.", Define.M_ERROR);
                 return false;
             }
             else
@@ -225,7 +225,7 @@ namespace NorteVel
                     string strFeeder = DataSetCast(pickDs.Tables["Part"].Rows[0]["Feeder"], "8mm").ToString();
                     if (!strFeeder.Equals(string.Empty) && Array.IndexOf(Define.FeederType, strFeeder) < 0)
                     {
-                        Global.MessageOpen("데이터가 존재하지 않습니다.", 2);
+                        Global.MessageOpen("데이터가 존재하지 않습니다.", Define.M_ERROR);
                         return false;
                     }
                     Global.g_JobData.options.PickNo++;
@@ -302,7 +302,7 @@ namespace NorteVel
                 }
                 else
                 {
-                    Global.MessageOpen("DB Error!!!", 1);
+                    Global.MessageOpen("DB Error!!!", Define.M_YESNO);
                     return false;
                 }
             }
@@ -409,7 +409,7 @@ namespace NorteVel
 
             if (this.grdPartData.CurrentCell == null)
             {
-                Global.MessageOpen(GlobalLocalization.GetString("PartData.Select"), 1);
+                Global.MessageOpen(GlobalLocalization.GetString("PartData.Select"), Define.M_YESNO);
             }
 
             // Any listed part whose pick data lacks a Part or Pack row is deleted by name.

@@ -77,7 +77,7 @@ namespace NorteVel
             // The ID is trimmed both here and when stored, so " A1" counts as a duplicate of "A1".
             if (this.txtLocID.Text.Trim() == string.Empty)
             {
-                Global.MessageOpen("Location ID 를 넣어주세요.", 2);
+                Global.MessageOpen("Location ID 를 넣어주세요.", Define.M_ERROR);
                 this.txtLocID.Focus();
                 return false;
             }
@@ -88,7 +88,7 @@ namespace NorteVel
             {
                 if (this.txtLocID.Text.Trim() == Global.g_JobData.placeData[i].LocID)
                 {
-                    Global.MessageOpen("같은 Location ID 가 존재합니다.", 2);
+                    Global.MessageOpen("같은 Location ID 가 존재합니다.", Define.M_ERROR);
                     this.txtLocID.Focus();
                     return false;
                 }
@@ -96,7 +96,7 @@ namespace NorteVel
 
             if (cboPart.SelectedIndex <= 0)
             {
-                Global.MessageOpen("Part를 선택해 주세요.", 2);
+                Global.MessageOpen("Part를 선택해 주세요.", Define.M_ERROR);
                 cboPart.Focus();
                 return false;
             }

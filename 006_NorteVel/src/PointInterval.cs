@@ -154,7 +154,7 @@ namespace NorteVel
             if (!float.TryParse(txtFPosX.Text, out fx) || !float.TryParse(txtFPosY.Text, out fy)
                 || !float.TryParse(txtSPosX.Text, out sx) || !float.TryParse(txtSPosY.Text, out sy))
             {
-                Global.MessageOpen("float 형식의 데이터가 아닙니다", 2);
+                Global.MessageOpen("float 형식의 데이터가 아닙니다", Define.M_ERROR);
                 return;
             }
             X = sx - fx;
@@ -194,7 +194,7 @@ namespace NorteVel
         {
             if(!CheckData())
             {
-                Global.MessageOpen("float 형식의 데이터가 아닙니다", 2);
+                Global.MessageOpen("float 형식의 데이터가 아닙니다", Define.M_ERROR);
                 return;
             }
 

@@ -30,7 +30,7 @@ namespace NorteVel {
                         PCBImage(Global.g_Protocols.MCS_RCV_INT[4]);
 
                     } else {
-                        Global.MessageOpen("Receive InCorrect(Conveyor State)", 2);
+                        Global.MessageOpen("Receive InCorrect(Conveyor State)", Define.M_ERROR);
                     }
                 }
             }

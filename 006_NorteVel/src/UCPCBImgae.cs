@@ -1850,7 +1850,7 @@ namespace NorteVel
                 // A new part needs pick data to choose from.
                 if (Global.g_JobData.options.PickNo == 0)
                 {
-                    Global.MessageOpen("Pick Data 가 없습니다. \r\nPick Data 생성 후 Place Data를 생성하세요.",2);
+                    Global.MessageOpen("Pick Data 가 없습니다. \r\nPick Data 생성 후 Place Data를 생성하세요.", Define.M_ERROR);
                     return;
                 }
 
@@ -1892,7 +1892,7 @@ namespace NorteVel
                 // At most two marks are allowed, counted on the drawn list.
                 if (Global.g_ArDrawFiducial.Count == 2) 
                 {
-                    Global.MessageOpen("피듀셜은 두개 이상 지정할수 없습니다.", 2);
+                    Global.MessageOpen("피듀셜은 두개 이상 지정할수 없습니다.", Define.M_ERROR);
                     return;
                 }
 
@@ -2551,12 +2551,12 @@ namespace NorteVel
                     // communication error.
                     if (Global.g_Protocols.MCS_RCV_INT[0] == 8000)
                     {
-                        Global.MessageOpen("다른 작업 수행 중 입니다.", 2);
+                        Global.MessageOpen("다른 작업 수행 중 입니다.", Define.M_ERROR);
                         return;
                     }
                     else if (Global.g_Protocols.MCS_RCV_INT[0] != 0)
                     {
-                        Global.MessageOpen("Communication Error", 2);
+                        Global.MessageOpen("Communication Error", Define.M_ERROR);
 
                     }
                 }
@@ -2580,7 +2580,7 @@ namespace NorteVel
 
             if (Global.g_MainForm.CheckJobFile() == false)
             {
-                Global.MessageOpen("작업을 진행 할 수 없습니다.", 2);
+                Global.MessageOpen("작업을 진행 할 수 없습니다.", Define.M_ERROR);
                 return;
             }
 
@@ -2609,7 +2609,7 @@ namespace NorteVel
                 }
                 catch (Exception ex)
                 {
-                    Global.MessageOpen(ex.Message, 2);
+                    Global.MessageOpen(ex.Message, Define.M_ERROR);
 
                     return;
                 }
@@ -2639,24 +2639,24 @@ namespace NorteVel
                     {
                         if (Global.g_Protocols.MCS_RCV_INT[0] == 8000)
                         {
-                            Global.MessageOpen("다른 작업을 수행 중 입니다.", 2);
+                            Global.MessageOpen("다른 작업을 수행 중 입니다.", Define.M_ERROR);
                             return;
                         }
                         else if (Global.g_Protocols.RCV_HeadMsg == "I2")
                         {
-                            Global.MessageOpen(CFileHandler.ReadMessage((int)Global.g_Protocols.MCS_RCV_INT[0]), 2);
+                            Global.MessageOpen(CFileHandler.ReadMessage((int)Global.g_Protocols.MCS_RCV_INT[0]), Define.M_ERROR);
                             return;
                         }
                         else
                         {
-                            Global.MessageOpen("PIC Error", 2);
+                            Global.MessageOpen("PIC Error", Define.M_ERROR);
                             return;
                         }
                     }
                 }
                 else if (Global.g_Protocols.RCV_ProcessMsg != "P2221" && Global.g_Protocols.MCS_RCV_INT[0] != 0)
                 {
-                    Global.MessageOpen("PIC Error", 2);
+                    Global.MessageOpen("PIC Error", Define.M_ERROR);
                     return;
                 }
             }

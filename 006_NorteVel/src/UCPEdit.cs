@@ -418,7 +418,7 @@ namespace NorteVel
 
                if (!fi.Exists)
                {
-                   Global.MessageOpen("Optimizer 실행 파일이 없습니다.", 2);
+                   Global.MessageOpen("Optimizer 실행 파일이 없습니다.", Define.M_ERROR);
                }
                else
                {
@@ -439,7 +439,7 @@ namespace NorteVel
                    // A nonzero exit code counts as failure and leaves the job untouched.
                    if (nRet != 0)
                    {
-                       Global.MessageOpen(GlobalLocalization.GetString("Opt.Fail"), 2);
+                       Global.MessageOpen(GlobalLocalization.GetString("Opt.Fail"), Define.M_ERROR);
                    }
                    else
                    {
@@ -447,7 +447,7 @@ namespace NorteVel
                        //opt 가 끝날때까지 기다려
                        if (!System.IO.File.Exists(Main.CaldetorPath + "\\Clm.clm"))
                        {
-                           Global.MessageOpen(GlobalLocalization.GetString("Opt.Fail"), 2);
+                           Global.MessageOpen(GlobalLocalization.GetString("Opt.Fail"), Define.M_ERROR);
                        }
                        else
                        {
@@ -1067,7 +1067,7 @@ namespace NorteVel
                                 {
                                     if (!pickProperty.Tray)
                                     {
-                                        Global.MessageOpen("피더 범위를 벗어났습니다.", 2);
+                                        Global.MessageOpen("피더 범위를 벗어났습니다.", Define.M_ERROR);
                                         pickProperty.FeederNo = Convert.ToInt32(e.OldValue);
                                         return;
                                     }
@@ -1077,7 +1077,7 @@ namespace NorteVel
                                 {
                                     if (FeederNo < 101 || FeederNo > 106)
                                     {
-                                        Global.MessageOpen("피더 범위를 벗어났습니다.", 2);
+                                        Global.MessageOpen("피더 범위를 벗어났습니다.", Define.M_ERROR);
                                         pickProperty.FeederNo = Convert.ToInt32(e.OldValue);
                                         return;
                                     }
@@ -1097,7 +1097,7 @@ namespace NorteVel
                                             if (Global.g_JobData.pickData[i].FeederNo == FeederNo || (((Global.g_JobData.pickData[i].FeederType.Equals("12mm")) || (Global.g_JobData.pickData[i].FeederType.Equals("16mm")) || (Global.g_JobData.pickData[i].FeederType.Equals("24mm"))) && (Global.g_JobData.pickData[i].FeederNo + 1 == FeederNo) && (Convert.ToInt32(e.OldValue) + 1 != FeederNo)) ||
                                                 ((FeederType.Equals("12mm") || FeederType.Equals("16mm") || FeederType.Equals("24mm")) && (Global.g_JobData.pickData[i].FeederNo == FeederNo + 1) && (Convert.ToInt32(e.OldValue) != FeederNo + 1)))
                                             {
-                                                Global.MessageOpen("이미 할당 된 피더입니다.", 2);
+                                                Global.MessageOpen("이미 할당 된 피더입니다.", Define.M_ERROR);
                                                 pickProperty.FeederNo = Convert.ToInt32(e.OldValue);
                                                 return;
                                             }
@@ -1253,7 +1253,7 @@ namespace NorteVel
                         if (!Global.g_DB.ExistData(sql, Define.partDB))
                         {
                             //AssyDB을 열어서 pick의 부품을 등록시킴.
-                            if (Global.MessageOpen(GlobalLocalization.GetString("Part.Add"), 1))
+                            if (Global.MessageOpen(GlobalLocalization.GetString("Part.Add"), Define.M_YESNO))
                             {
                                 // Parttype Table에 등록 된 부품이 없으면 선택 한 후 Part 등록
                                 DeviceDll.CDevice device = new DeviceDll.CDevice();
@@ -1374,7 +1374,7 @@ namespace NorteVel
 
             // Only after the user confirms are placements renamed. A placement is renamed only if
             // it had the old name and its FeedIndex equals this pick row's feeder.
-            if (Global.MessageOpen(GlobalLocalization.GetString("Part.Edit"), 1))
+            if (Global.MessageOpen(GlobalLocalization.GetString("Part.Edit"), Define.M_YESNO))
             {
                 for (int i = 0; i < Global.g_JobData.options.PlaceNo; i++)
                 {
@@ -1597,7 +1597,7 @@ namespace NorteVel
         {
             if (Define.JobFileName == string.Empty)
             {
-                Global.MessageOpen("작업 파일이 없습니다.", 2);
+                Global.MessageOpen("작업 파일이 없습니다.", Define.M_ERROR);
                 return;
             }
 
