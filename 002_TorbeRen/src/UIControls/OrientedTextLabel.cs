@@ -110,7 +110,7 @@ namespace TorbeRen.UIControls
 							g.TranslateTransform((float)(radius*(1-Math.Cos(angle*i+rotationAngle/180*Math.PI))),(float)(radius*(1-Math.Sin(angle*i+rotationAngle/180*Math.PI))));
 							// 180*angle*i/π turns the radian step into degrees, so each glyph
 							// follows the tangent.
-							g.RotateTransform((float)(-90+rotationAngle+180*angle*i/3.1415927));
+							g.RotateTransform((float)(-90+rotationAngle+180*angle*i/Math.PI));
 							g.DrawString(text[i].ToString(),this.Font,brush,0,0);
 							// The reset is needed so the next character's transform starts from
 							// identity rather than stacking.
@@ -124,7 +124,7 @@ namespace TorbeRen.UIControls
 							// Right mirrors Left vertically (1+sin), and the glyph rotation sign
 							// flips.
 							g.TranslateTransform((float)(radius*(1-Math.Cos(angle*i+rotationAngle/180*Math.PI))),(float)(radius*(1+Math.Sin(angle*i+rotationAngle/180*Math.PI))));
-							g.RotateTransform((float)(-90-rotationAngle-180*angle*i/3.1415927));
+							g.RotateTransform((float)(-90-rotationAngle-180*angle*i/Math.PI));
 							g.DrawString(text[i].ToString(),this.Font,brush,0,0);
 							g.ResetTransform();
 							}
