@@ -505,16 +505,6 @@ namespace Optimizer
                 return false;
             }
 
-            for (int i = 0; i < Global.g_OptimizerPickData.Count; i++)
-            {
-                // The comparison does not depend on i and repeats the check above, which also
-                // covers the case of no feeder assigned at all.
-                if (Global.g_OptimizerPickData.Count != Global.g_ClmJobData.arComp.Count)
-                {
-                    bPickFeder = false;
-                    return false;
-                }
-            }
             bPickFeder = true;
             return true;
            
