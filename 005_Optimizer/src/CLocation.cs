@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 
 namespace Optimizer
 {
@@ -120,12 +121,7 @@ namespace Optimizer
                 ClmComponent clmComp = (ClmComponent)Global.g_ClmJobData.arComp[i];
                 // Set to the number of locations that place this part, so each call gives the
                 // same count.
-                clmComp.mountCount = 0;
-                for (int j = 0; j < Global.g_ClmJobData.arLocation.Count; j++)
-                {
-                    if (((ClmLocation)Global.g_ClmJobData.arLocation[j]).partName == clmComp.partName)
-                        clmComp.mountCount = clmComp.mountCount + 1;
-                }
+                clmComp.mountCount = MountCount(Global.g_ClmJobData.arLocation, clmComp.partName);
 
                 // Must run after InspectionCameraDistance, because the sum is built from the
                 // stored camera distances.
@@ -148,12 +144,7 @@ namespace Optimizer
             for (int i = 0; i < Global.g_ClmJobData.arTrayComp.Count; i++)
             {
                 ClmComponent clmComp = (ClmComponent)Global.g_ClmJobData.arTrayComp[i];
-                clmComp.mountCount = 0;
-                for (int j = 0; j < Global.g_ClmJobData.arTrayLocation.Count; j++)
-                {
-                    if (((ClmLocation)Global.g_ClmJobData.arTrayLocation[j]).partName == clmComp.partName)
-                        clmComp.mountCount = clmComp.mountCount + 1;
-                }
+                clmComp.mountCount = MountCount(Global.g_ClmJobData.arTrayLocation, clmComp.partName);
 
                 clmComp.distance = MountDistance(clmComp.partName, clmComp.feederType);
             }
@@ -162,6 +153,20 @@ namespace Optimizer
         /// <summary>
         /// Feeder 별 Mount DIstance 계산 (ORG -> Feeder) List에 설정
         /// </summary>
+        /// <summary>
+        /// How many of the locations place the part.
+        /// </summary>
+        private int MountCount(ArrayList locations, string partName)
+        {
+            int count = 0;
+            for (int i = 0; i < locations.Count; i++)
+            {
+                if (((ClmLocation)locations[i]).partName == partName)
+                    count++;
+            }
+            return count;
+        }
+
         private float MountDistance(string partName, int type)
         {
             float dDistance = 0;
