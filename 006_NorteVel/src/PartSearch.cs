@@ -218,16 +218,16 @@ namespace NorteVel
             {
                 if (pickDs.Tables["Part"] != null && pickDs.Tables["Pack"] != null)
                 {
-                    // PickNo is incremented before indexing, so the new part lands at PickNo-1.
-                    // With 3 parts, PickNo becomes 4 and slot 3 is filled. The slot's existing
-                    // object is overwritten field by field, and Index is kept equal to its
-                    // position.
                     string strFeeder = DataSetCast(pickDs.Tables["Part"].Rows[0]["Feeder"], "8mm").ToString();
                     if (!strFeeder.Equals(string.Empty) && Array.IndexOf(Define.FeederType, strFeeder) < 0)
                     {
                         Global.MessageOpen("데이터가 존재하지 않습니다.", Define.M_ERROR);
                         return false;
                     }
+                    // PickNo is incremented before indexing, so the new part lands at PickNo-1.
+                    // With 3 parts, PickNo becomes 4 and slot 3 is filled. The slot's existing
+                    // object is overwritten field by field, and Index is kept equal to its
+                    // position.
                     Global.g_JobData.options.PickNo++;
                     int nJobPickNo = Global.g_JobData.options.PickNo;
                     PickData pkData = Global.g_JobData.pickData[nJobPickNo - 1];
@@ -242,8 +242,7 @@ namespace NorteVel
                     // Pos.z below.
                     pkData.Part_ZHeight = (Global.g_IsReferencePoint.Equals(true)) ? 0f : 25f;
                     // Both DBNull and an empty string fall back to "8mm".
-                    var feederType = DataSetCast(pickDs.Tables["Part"].Rows[0]["Feeder"], "8mm").ToString();
-                    feederType = (feederType.Equals(string.Empty)) ? "8mm" : feederType;
+                    var feederType = (strFeeder.Equals(string.Empty)) ? "8mm" : strFeeder;
 
                     // Only the TF, MTF and Shuttle feeders are tray-fed.
                     switch (feederType)
