@@ -48,11 +48,12 @@ namespace Robotics.Tests
             return Process.Start(info);
         }
 
-        // pyftpdlib serving root to one user on 127.0.0.1:port, once it takes connections.
-        public static Process StartFtpServer(string root, int port, string user)
+        // pyftpdlib serving root on 127.0.0.1:port to the login tests/App.config gives, once it takes connections.
+        public static Process StartFtpServer(string root, int port)
         {
+            var settings = System.Configuration.ConfigurationManager.AppSettings;
             var info = new ProcessStartInfo("/usr/bin/python3",
-                "-m pyftpdlib -i 127.0.0.1 -p " + port + " -d \"" + root + "\" -u " + user + " -P \"<FTP_PASSWORD>\"")
+                "-m pyftpdlib -i 127.0.0.1 -p " + port + " -d \"" + root + "\" -u " + settings["FtpUser"] + " -P \"" + settings["FtpPassword"] + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardError = true,

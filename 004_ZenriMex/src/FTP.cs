@@ -5,8 +5,8 @@ namespace ZenriMex
     internal class FTP
     {
         string serverPath = System.Configuration.ConfigurationManager.AppSettings["FtpServer"] ?? "203.0.113.10";
-        string userName = "updater_user";
-        string password = "<FTP_PASSWORD>";
+        string userName = System.Configuration.ConfigurationManager.AppSettings["FtpUser"];
+        string password = System.Configuration.ConfigurationManager.AppSettings["FtpPassword"];
 
         public delegate void OnProgressBarEventHandler(object sender, FileTransferProgressEventArgs e);
 

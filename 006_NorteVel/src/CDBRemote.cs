@@ -22,7 +22,7 @@ namespace NorteVel
         {
             // A new connection is made on every call, so nothing is held open between writes;
             // CloseDB must follow or the connection stays open.
-            m_Conn	= new OleDbConnection("Provider=SQLOLEDB;Data Source = " + Define.remoteIP + ";Initial Catalog = DalviVik;User ID = DalviVik; Password = <password>");
+            m_Conn	= new OleDbConnection("Provider=SQLOLEDB;Data Source = " + Define.remoteIP + ";Initial Catalog = DalviVik;User ID = " + System.Configuration.ConfigurationManager.AppSettings["RemoteDbUser"] + "; Password = " + System.Configuration.ConfigurationManager.AppSettings["RemoteDbPassword"]);
             m_Conn.Open();
         }
 
@@ -103,7 +103,7 @@ namespace NorteVel
 
             try
             {
-                m_Conn		= new OleDbConnection("Provider=SQLOLEDB;Data Source = " + Define.remoteIP + ";Initial Catalog = DalviVik;User ID = DalviVik; Password = <password>");
+                m_Conn		= new OleDbConnection("Provider=SQLOLEDB;Data Source = " + Define.remoteIP + ";Initial Catalog = DalviVik;User ID = " + System.Configuration.ConfigurationManager.AppSettings["RemoteDbUser"] + "; Password = " + System.Configuration.ConfigurationManager.AppSettings["RemoteDbPassword"]);
                 m_Conn.Open();
 
                 DataTable dt;

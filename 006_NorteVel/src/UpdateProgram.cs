@@ -7,8 +7,8 @@ namespace NorteVel
     class UpdateProgram
     {
         private String serverIP = System.Configuration.ConfigurationManager.AppSettings["FtpServer"] ?? "203.0.113.10";
-        private String userName = "ftp_user";
-        private String password = "<FTP_PASSWORD>";
+        private String userName = System.Configuration.ConfigurationManager.AppSettings["FtpUser"];
+        private String password = System.Configuration.ConfigurationManager.AppSettings["FtpPassword"];
 
         public UpdateProgram()
         {

@@ -99,7 +99,7 @@ namespace Robotics.Tests.NorteVel
     }
 
     // The environment screen's update check (UpdateProgram) against Debian's pyftpdlib on a port of its
-    // own, with the user and password UpdateProgram.cs names. CheckVersion works in the running
+    // own, with the login tests/App.config gives. CheckVersion works in the running
     // program's folder (here the test runner's): ZenriMex.exe is put there as run.sh puts it beside NorteVel.exe.
     public class UpdateCheckTests
     {
@@ -119,7 +119,7 @@ namespace Robotics.Tests.NorteVel
             File.WriteAllText(Path.Combine(root, "MMI", "MMI Version.txt"), "9.1.0.0\n");
             string running = FileVersionInfo.GetVersionInfo(typeof(Main).Assembly.Location).FileVersion;
             var asked = new List<string>();
-            Process server = TestPaths.StartFtpServer(root, Port, "ftp_user");
+            Process server = TestPaths.StartFtpServer(root, Port);
             try
             {
                 Assert.Equal("Update server MMI 9.1.0.0, running " + running, Click(FormDriver.Answer("No", asked)));

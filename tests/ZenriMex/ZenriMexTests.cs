@@ -9,7 +9,7 @@ using ZenriMex;
 namespace Robotics.Tests.ZenriMex
 {
     // The program's download form, run in-process as Program.Main runs it, against Debian's pyftpdlib
-    // on the address tests/App.config gives as FtpServer, with the user and password FTP.cs names.
+    // on the address and with the login tests/App.config gives (FtpServer, FtpUser, FtpPassword).
     public class ZenriMexTests
     {
         private const int Port = 28521;
@@ -25,7 +25,7 @@ namespace Robotics.Tests.ZenriMex
             File.WriteAllText(Path.Combine(root, "MMI", "MMI Version.txt"), "1.0.1");
             string target = TestPaths.TempDir();
 
-            using (Process server = TestPaths.StartFtpServer(root, Port, "updater_user"))
+            using (Process server = TestPaths.StartFtpServer(root, Port))
             {
                 try
                 {
