@@ -382,7 +382,7 @@ namespace TorbeRen.Common
                     // duplicates.
                     if (cm.m_nCurToggle == 0 )
                     {
-                        msgQueue.Enqueue(cm);
+                        lock (msgQueue) msgQueue.Enqueue(cm);
                     }
                     else
                     {
@@ -395,7 +395,7 @@ namespace TorbeRen.Common
                         if (cm.m_nCurToggle != m_nToggleReceive)
                         {
                             m_nToggleReceive = cm.m_nCurToggle;
-                            msgQueue.Enqueue(cm);
+                            lock (msgQueue) msgQueue.Enqueue(cm);
                             string strPrint = string.Format("COME : {0}", cm.strMessage);
                             System.Console.WriteLine(strPrint);
                         }
@@ -481,7 +481,8 @@ namespace TorbeRen.Common
                 }
                 else
                 {
-                    ComMessage msgcome = msgQueue.Dequeue();
+                    ComMessage msgcome;
+                    lock (msgQueue) msgcome = msgQueue.Dequeue();
                     if (msgcome != null)
                     {
                         if (msgcome.bMessageOk)
