@@ -1094,9 +1094,10 @@ namespace NorteVel
 
                                                 // The speeds are stored as percentages such as
                                                 // "80%". The sign is removed before converting to a
-                                                // number.
+                                                // number. An R speed without a number ("F",
+                                                // "(null)") gives 0 here and is set below.
                                                 Global.g_JobData.pickData[j].XYSpeed = Convert.ToInt32(Global.g_JobData.partData[i].XY_Speed.Replace("%", ""));
-                                                Global.g_JobData.pickData[j].RSpeed = Convert.ToInt32(Global.g_JobData.partData[i].R_Speed.Replace("%", ""));
+                                                int.TryParse(Global.g_JobData.partData[i].R_Speed.Replace("%", ""), out Global.g_JobData.pickData[j].RSpeed);
                                                 Global.g_JobData.pickData[j].ZSpeed = Convert.ToInt32(Global.g_JobData.partData[i].Z_Speed.Replace("%", ""));
 
                                                 // The feeder pitch is the index of the matching text
@@ -2018,7 +2019,8 @@ namespace NorteVel
                                                         }
                                                     }
 
-                                                    K = 0;
+                                                    // The last word is shifted on by the bits it
+                                                    // still lacks, so its first bit is the high bit.
                                                     for (; K < 32; K++)
                                                     {
                                                         Global.g_JobData.pickData[j].BallArray[iCnt] = Global.g_JobData.pickData[j].BallArray[iCnt] << 1;
@@ -2082,7 +2084,7 @@ namespace NorteVel
                                                             }
 
                                                             tmpData = "00000000";
-                                                            tmpData = tmpData.Insert(1, TempMBArray[I].ToString().Substring(33, L));
+                                                            tmpData = tmpData.Insert(1, TempMBArray[I].ToString().Substring(32, L));
 
                                                             for (int J = 1; J <= 8; J++)
                                                             {
@@ -2100,7 +2102,7 @@ namespace NorteVel
                                                             }
 
                                                             tmpData = "00000000";
-                                                            tmpData = tmpData.Insert(1, TempMBArray[I + 1].ToString().Substring(33, L));
+                                                            tmpData = tmpData.Insert(1, TempMBArray[I + 1].ToString().Substring(32, L));
 
                                                             for (int J = 1; J <= 8; J++)
                                                             {
@@ -2118,7 +2120,7 @@ namespace NorteVel
                                                             }
 
                                                             tmpData = "00000000";
-                                                            tmpData = tmpData.Insert(1, TempMBArray[I + 2].ToString().Substring(33, L));
+                                                            tmpData = tmpData.Insert(1, TempMBArray[I + 2].ToString().Substring(32, L));
 
                                                             for (int J = 1; J <= 8; J++)
                                                             {
@@ -2136,7 +2138,7 @@ namespace NorteVel
                                                             }
 
                                                             tmpData = "00000000";
-                                                            tmpData = tmpData.Insert(1, TempMBArray[I + 3].ToString().Substring(33, L));
+                                                            tmpData = tmpData.Insert(1, TempMBArray[I + 3].ToString().Substring(32, L));
 
                                                             for (int J = 1; J <= 8; J++)
                                                             {
@@ -3250,6 +3252,7 @@ namespace NorteVel
                                     {
                                         FilterIndex = FilterIndex.UNKNOWN;
                                         IsValidLine = false;
+                                        break;
                                     }
 
                                     sLine = ReadOneLine(FileStream);
