@@ -182,9 +182,7 @@ namespace NorteVel
                             }
                         }
 
-                        // This loop runs to oddNo while reading patternData, so patternData must
-                        // hold at least oddNo entries.
-                        for (int a = 0; a < Global.g_JobData.dbinfoData.oddNo; a++)
+                        for (int a = 0; a < Global.g_JobData.dbinfoData.patternNo; a++)
                         {
                             if ((Global.g_JobData.partData[j].PackageName == Global.g_JobData.patternData[a].PackageName) && (Global.g_JobData.partData[j].PackageNo == Global.g_JobData.patternData[a].DBNo))
                             {
