@@ -497,19 +497,23 @@ namespace NorteVel
                 return false;
             }
 
-            // The loop repeats only while SendMessage fails, retrying every 10 ms with no limit.
-            // Any delivered reply ends it, whether or not it is P2023, and the method always
-            // returns true once the link checks pass.
+            // The loop repeats while SendMessage fails, retrying every 10 ms while the link
+            // stands. A reply other than P2023 is a refused stop.
             while (true)
             {
                 if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
                 {
                     if (Global.g_Protocols.RCV_ProcessMsg != "P2023")
                     {
-                        break;
+                        return false;
                     }
                     else
                     break;
+                }
+                if (Define.SocketClientState == false ||
+                    (Define.NetWorkState == false))
+                {
+                    return false;
                 }
                 Thread.Sleep(10);
             }
@@ -736,8 +740,7 @@ namespace NorteVel
 
             if (Global.g_Socket.SendMessage(Global.g_Protocols.SendBufData(), ref RET_Message) == true)
             {
-                // A reply whose code does not match TrueName is not treated as a failure. The
-                // method returns true and pos is left unchanged.
+                // A reply whose code does not match TrueName is a failure.
                 if (Global.g_Protocols.RCV_ProcessMsg == TrueName)
                 {
                     if (Global.g_Protocols.RCV_HeadMsg != "I1F2")
@@ -752,6 +755,10 @@ namespace NorteVel
                         pos.R = 0.0f;
                         pos.Z = 0.0f;
                     }
+                }
+                else
+                {
+                    return false;
                 }
             }
             else
