@@ -735,10 +735,10 @@ namespace NorteVel
         {
             // Only the path changes: "D:\\Job\\A.prg" becomes "D:\\Job\\A.ssc" and nothing is
             // converted on disk. Declining returns false and keeps the name, and other extensions
-            // return true unchanged. FileInfo throws for an empty name, so a job name must be set.
-            FileInfo fi = new FileInfo(Define.JobFileName);
+            // return true unchanged, as does an empty name.
+            string extension = Path.GetExtension(Define.JobFileName);
 
-            if (fi.Extension.ToUpper() == ".PRG" || fi.Extension.ToUpper() == ".CLM")
+            if (extension.ToUpper() == ".PRG" || extension.ToUpper() == ".CLM")
             {
                 if (!Global.MessageOpen("\"" + Define.JobFileName + "\" 파일은 확장자 \".prg\" 또는 \".clm\" 파일로 저장할수 없습니다. \".ssc\" 파일로 변환하시겠습니까? ", Define.M_YESNO))
                 {
@@ -1006,6 +1006,7 @@ namespace NorteVel
             {
                 Global.prodset.PlannedCount                 = 9999;
                 Global.prodstate.CurrentOutputCount[0]      = 0;
+                Global.prodstate.BadBlockCount[0]           = 0;
                 Global.prodstate.BadBlockCountSum[0]        = 0;
                 Global.prodstate.ProducedBlock[0]           = 0;
             }
@@ -1733,8 +1734,8 @@ namespace NorteVel
         public bool CheckJobFile()
         {
             // Renaming comes first, so a declined rename blocks the run. With pending changes the
-            // operator must save, and No returns false. The file is then read back, and a read
-            // failure clears the job.
+            // operator must save, and No or a failed write returns false. The file is then read
+            // back, and a read failure clears the job.
             if (!PrgToCaldetorFileConvert())
             {
                 return false;
@@ -1746,7 +1747,10 @@ namespace NorteVel
                 {
                     Define.bNew = false;
                     WriteCaldetorJob write = new WriteCaldetorJob();
-                    write.WriteJob();
+                    if (!write.WriteJob())
+                    {
+                        return false;
+                    }
                     ShowLoading();
                     env.DBFileSend();
                     ReadCaldetorJob reLoad = new ReadCaldetorJob();

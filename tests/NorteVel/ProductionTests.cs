@@ -103,6 +103,12 @@ namespace Robotics.Tests.NorteVel
             Assert.NotNull(OnDialog("Display", f => f.Close()));
             Assert.True(NorteVelApp.WaitFor(() => Define.RunMode == 3 && Text("lblRunState") == "STOP", 10000));
             Assert.Contains("PRODUCECOUNT=5", File.ReadAllText(Define.ProductionIniPath));
+
+            // Another job starts from zero counts.
+            string other = Path.Combine(app.RunDir, "CALDETOR", "JobFile", "other.ssc");
+            File.Copy(Define.JobFileName, other, true);
+            Call("ReadFile", other);
+            Assert.Equal(new[] { 0, 0 }, new[] { Global.prodstate.CurrentOutputCount[0], Global.prodstate.BadBlockCount[0] });
         }
 
         // A failed mark recognition (status 1) reaches the main window, which asks through Confirm
@@ -158,7 +164,7 @@ namespace Robotics.Tests.NorteVel
         }
 
         [Fact]
-        public void RunIsRefusedWithoutAJobOrWhenTheControllerRefuses()
+        public void RunIsRefusedWithoutAJobOrAnUnwrittenChangeOrWhenTheControllerRefuses()
         {
             int p2000 = app.Requests("P2000");
             Define.JobFileName = string.Empty;
@@ -168,6 +174,25 @@ namespace Robotics.Tests.NorteVel
             Assert.NotNull(OnDialog("Message", f => f.Close()));
             run.Join(10000);
             Assert.Equal(p2000, app.Requests("P2000"));
+
+            // A change the save can't write (the job file is immutable) is not run.
+            OpenJob();
+            Define.bSave = true;
+            System.Diagnostics.Process.Start("chattr", "+i " + Define.JobFileName).WaitForExit();
+            try
+            {
+                run = new Thread(() => Call("MachineRun"));
+                run.Start();
+                Assert.NotNull(OnDialog("Message", f => f.DialogResult = DialogResult.OK));
+                Assert.NotNull(OnDialog("MessageBoxForm", f => f.Close()));
+                Assert.Contains(GlobalLocalization.GetString("Job.NoProcess"), OnDialog("Message", f => f.Close()));
+                Assert.True(run.Join(10000));
+            }
+            finally
+            {
+                System.Diagnostics.Process.Start("chattr", "-i " + Define.JobFileName).WaitForExit();
+                Define.bSave = false;
+            }
 
             OpenJob();
             app.SendEvent("REPLY P2020 I1 8000");
