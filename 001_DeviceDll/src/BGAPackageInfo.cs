@@ -500,18 +500,26 @@ namespace DeviceDll
             this.SetBallGrid();
             bgaInfo.ballInfo = this.ballGridInfo;
             bgaInfo.nozzle = this.cboNozID.Text;
-            // The speeds, times and auto-teach values are not checked above; they are converted
-            // directly from the list view text.
-            bgaInfo.xySpeed = Convert.ToInt32(this.listViewAxis.Items[0].SubItems[1].Text);
-            bgaInfo.zSpeed = Convert.ToInt32(this.listViewAxis.Items[0].SubItems[2].Text);
-            bgaInfo.rSpeed = Convert.ToInt32(this.listViewAxis.Items[0].SubItems[3].Text);
-            bgaInfo.pickTime = Convert.ToInt32(this.listViewPick.Items[0].SubItems[1].Text);
-            bgaInfo.blowTime = Convert.ToInt32(this.listViewPick.Items[0].SubItems[2].Text);
-            bgaInfo.placeTime = Convert.ToInt32(this.listViewPick.Items[0].SubItems[3].Text);
-            bgaInfo.autoTeach = this.CheckFeederAuto.Checked;
-            bgaInfo.holeSize = Convert.ToSingle(this.listViewFeederAuto.Items[0].SubItems[1].Text);
-            bgaInfo.autoTeachOffsetX = Convert.ToSingle(this.listViewFeederAuto.Items[0].SubItems[2].Text);
-            bgaInfo.autoTeachOffsetY = Convert.ToSingle(this.listViewFeederAuto.Items[0].SubItems[3].Text);
+            // The speeds, times and auto-teach values are converted from the list view text; one
+            // that is no number shows a message and nothing is saved.
+            try
+            {
+                bgaInfo.xySpeed = Convert.ToInt32(this.listViewAxis.Items[0].SubItems[1].Text);
+                bgaInfo.zSpeed = Convert.ToInt32(this.listViewAxis.Items[0].SubItems[2].Text);
+                bgaInfo.rSpeed = Convert.ToInt32(this.listViewAxis.Items[0].SubItems[3].Text);
+                bgaInfo.pickTime = Convert.ToInt32(this.listViewPick.Items[0].SubItems[1].Text);
+                bgaInfo.blowTime = Convert.ToInt32(this.listViewPick.Items[0].SubItems[2].Text);
+                bgaInfo.placeTime = Convert.ToInt32(this.listViewPick.Items[0].SubItems[3].Text);
+                bgaInfo.autoTeach = this.CheckFeederAuto.Checked;
+                bgaInfo.holeSize = Convert.ToSingle(this.listViewFeederAuto.Items[0].SubItems[1].Text);
+                bgaInfo.autoTeachOffsetX = Convert.ToSingle(this.listViewFeederAuto.Items[0].SubItems[2].Text);
+                bgaInfo.autoTeachOffsetY = Convert.ToSingle(this.listViewFeederAuto.Items[0].SubItems[3].Text);
+            }
+            catch (Exception e) when (e is FormatException || e is OverflowException)
+            {
+                MessageBox.Show("Speed, time or auto teach value is incorrect");
+                return false;
+            }
 
             return true;
 

@@ -641,6 +641,11 @@ namespace DeviceDll
                 {
                     // The category picture is removed so the drawn footprint is not shown over it.
                     picDevice.BackgroundImage = null;
+                    // The last package may be of another kind (rows of the root level are), and the
+                    // paint handlers draw the first body polygon they find.
+                    this.leadInfo.ClearLeadDrawData();
+                    this.BGAInfo.ClearBGADrawData();
+                    this.oddInfo.ClearOddDrawData();
 
                     if (grp == "Chip" || grp == "Semiconductor" || grp == "Connector")
                     {

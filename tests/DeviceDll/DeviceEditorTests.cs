@@ -18,6 +18,11 @@ namespace Robotics.Tests.DeviceDll
             return grid.CurrentRow == null ? null : grid.CurrentRow.Cells[0].Value.ToString();
         }
 
+        private static object Field(Form editor, string name)
+        {
+            return editor.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+        }
+
         private static string[] Codes(Form editor)
         {
             return Get<DataGridView>(editor, "dataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
@@ -58,8 +63,10 @@ namespace Robotics.Tests.DeviceDll
         [Fact]
         public void FilterNarrowsTheGroupListAlsoAfterARowClick()
         {
-            new PackageDb(PackageDb.Lead("SOP8", "Semiconductor", "SOP") + PackageDb.Lead("SOP14", "Semiconductor", "SOP") + PackageDb.Lead("QFP44", "Semiconductor", "QFP") + PackageDb.Lead("R1608", "Chip", "Square Chip Resistors"));
+            new PackageDb(PackageDb.Lead("SOP8", "Semiconductor", "SOP") + PackageDb.Lead("SOP14", "Semiconductor", "SOP") + PackageDb.Lead("QFP44", "Semiconductor", "QFP") + PackageDb.Lead("R1608", "Chip", "Square Chip Resistors") +
+                "INSERT INTO [BGA](CODE, [GROUP], SUBGROUP, SizeX, SizeY, XCount, YCount, Diameter, MissingBall, XPitch, YPitch) VALUES('BGAX', 'BGA', 'Regular BGA', 8, 8, 3, 3, 0.4, 0, 0.8, 0.8);\n");
             string[] group = null, filtered = null, all = null;
+            object leadDrawn = null, bgaDrawn = null;
 
             Run(() => new CDevice().OpenEditDevice("SOP", ""),
                 On<DeviceEditor>(f =>
@@ -76,12 +83,21 @@ namespace Robotics.Tests.DeviceDll
                     tree.SelectedNode = tree.Nodes[0];
                     Type(f, "txtFilter", "1");
                     all = Codes(f);
+                    // At the root, a lead row and then a BGA row: only the BGA stays drawn.
+                    Type(f, "txtFilter", "");
+                    foreach (string code in new[] { "SOP8", "BGAX" })
+                        typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, System.Array.IndexOf(Codes(f), code)) });
+                    leadDrawn = Field(f, "leadInfo").GetType().GetProperty("BodyFolygon").GetValue(Field(f, "leadInfo"));
+                    bgaDrawn = Field(f, "BGAInfo").GetType().GetProperty("BodyFolygon").GetValue(Field(f, "BGAInfo"));
                     Click(f, "btnCancel");
                 }));
 
             Assert.Equal(new[] { "SOP8", "SOP14", "QFP44" }, group);
             Assert.Equal(new[] { "SOP8", "SOP14" }, filtered);
             Assert.Equal(new[] { "SOP14", "R1608" }, all);
+            Assert.Null(leadDrawn);
+            Assert.NotNull(bgaDrawn);
         }
 
         [Fact]
@@ -263,6 +279,13 @@ namespace Robotics.Tests.DeviceDll
                     Click(f, "btnEdit");
                 }),
                 Answer("OK", said),
+                On<BGAPackageInfo>(f =>
+                {
+                    Type(f, "txtPackLength", "8");
+                    Get<ListView>(f, "listViewPick").Items[0].SubItems[1].Text = "x";
+                    Click(f, "btnEdit");
+                }),
+                Answer("OK", said),
                 On<BGAPackageInfo>(f => Click(f, "btnCancel")),
                 On<DeviceEditor>(f =>
                 {
@@ -282,7 +305,7 @@ namespace Robotics.Tests.DeviceDll
                 On<PackageInfo>(f => Click(f, "btnCancel")),
                 On<DeviceEditor>(f => Click(f, "btnCancel")));
 
-            Assert.Equal(new[] { "Length Data is incorrect", "PackageName is Empty", "Size X (mm) is incorrect" }, said.ToArray());
+            Assert.Equal(new[] { "Length Data is incorrect", "Speed, time or auto teach value is incorrect", "PackageName is Empty", "Size X (mm) is incorrect" }, said.ToArray());
             Assert.Equal("", db.Sqlite("SELECT CODE FROM [LEAD]; SELECT CODE FROM [BGA];"));
         }
     }
