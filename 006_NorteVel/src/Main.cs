@@ -735,10 +735,10 @@ namespace NorteVel
         {
             // Only the path changes: "D:\\Job\\A.prg" becomes "D:\\Job\\A.ssc" and nothing is
             // converted on disk. Declining returns false and keeps the name, and other extensions
-            // return true unchanged, as does an empty name.
-            string extension = Path.GetExtension(Define.JobFileName);
+            // return true unchanged. FileInfo throws for an empty name, so a job name must be set.
+            FileInfo fi = new FileInfo(Define.JobFileName);
 
-            if (extension.ToUpper() == ".PRG" || extension.ToUpper() == ".CLM")
+            if (fi.Extension.ToUpper() == ".PRG" || fi.Extension.ToUpper() == ".CLM")
             {
                 if (!Global.MessageOpen("\"" + Define.JobFileName + "\" 파일은 확장자 \".prg\" 또는 \".clm\" 파일로 저장할수 없습니다. \".ssc\" 파일로 변환하시겠습니까? ", Define.M_YESNO))
                 {
