@@ -656,8 +656,6 @@ namespace DeviceDll
                         // catch below shows that message.
                         if ( this.db.SelectPackageInfo("LEAD", pack, ref dt) )
                         {
-                            this.leadInfo.ClearLeadDrawData();
-
                             this.leadInfo.LeadType = dt.Rows[0]["LeadType"].ToString();
 
                             this.leadInfo.SizeX = Convert.ToSingle(dt.Rows[0]["SizeX"]);
@@ -703,8 +701,6 @@ namespace DeviceDll
 
                         if ( this.db.SelectPackageInfo("BGA", pack, ref dt) )
                         {
-                            this.BGAInfo.ClearBGADrawData();
-
                             this.BGAInfo.SizeX    = Convert.ToSingle(dt.Rows[0]["SizeX"]);
                             this.BGAInfo.SizeY    = Convert.ToSingle(dt.Rows[0]["SizeY"]);
                             this.BGAInfo.XCount   = Convert.ToInt32( dt.Rows[0]["XCount"]);
@@ -731,8 +727,6 @@ namespace DeviceDll
 
                         if (this.db.SelectPackageInfo("ODD", pack, ref dt))
                         {
-                            this.oddInfo.ClearOddDrawData();
-
                             this.oddInfo.SizeX = Convert.ToSingle(dt.Rows[0]["SizeX"]);
                             this.oddInfo.SizeY = Convert.ToSingle(dt.Rows[0]["SizeY"]);
 

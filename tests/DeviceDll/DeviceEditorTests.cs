@@ -18,9 +18,17 @@ namespace Robotics.Tests.DeviceDll
             return grid.CurrentRow == null ? null : grid.CurrentRow.Cells[0].Value.ToString();
         }
 
-        private static object Field(Form editor, string name)
+        // What the editor's draw data of that kind (leadInfo, BGAInfo) holds as body polygon.
+        private static object BodyPolygon(Form editor, string drawData)
         {
-            return editor.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+            object data = editor.GetType().GetField(drawData, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+            return data.GetType().GetProperty("BodyFolygon").GetValue(data);
+        }
+
+        private static void ClickRow(DataGridView grid, int row)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
         }
 
         private static string[] Codes(Form editor)
@@ -76,8 +84,7 @@ namespace Robotics.Tests.DeviceDll
                     group = Codes(f);
                     // A click on a row draws its package; the filter that follows still lists the group.
                     var grid = Get<DataGridView>(f, "dataGridView");
-                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 2) });
+                    ClickRow(grid, 2);
                     Type(f, "txtFilter", "SOP");
                     filtered = Codes(f);
                     tree.SelectedNode = tree.Nodes[0];
@@ -86,10 +93,9 @@ namespace Robotics.Tests.DeviceDll
                     // At the root, a lead row and then a BGA row: only the BGA stays drawn.
                     Type(f, "txtFilter", "");
                     foreach (string code in new[] { "SOP8", "BGAX" })
-                        typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, System.Array.IndexOf(Codes(f), code)) });
-                    leadDrawn = Field(f, "leadInfo").GetType().GetProperty("BodyFolygon").GetValue(Field(f, "leadInfo"));
-                    bgaDrawn = Field(f, "BGAInfo").GetType().GetProperty("BodyFolygon").GetValue(Field(f, "BGAInfo"));
+                        ClickRow(grid, System.Array.IndexOf(Codes(f), code));
+                    leadDrawn = BodyPolygon(f, "leadInfo");
+                    bgaDrawn = BodyPolygon(f, "BGAInfo");
                     Click(f, "btnCancel");
                 }));
 
